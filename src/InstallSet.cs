@@ -82,7 +82,7 @@ namespace ValbeNex
                 GrpName_i = r.Index;
                 headerCell.Value = GrpName_i.ToString();
             }
-            RoomView.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
+            GoupView.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
 
             FileStream fs_room = new FileStream(Application.StartupPath + "\\Set1RoomName.dll", FileMode.Open, FileAccess.Read);
             StreamReader sr_room = new StreamReader(fs_room);
