@@ -185,6 +185,9 @@ namespace ValbeNex
                 sw.Close();
 
                 // Rows are removed from last to first so the remaining indices stay valid.
+                // Mono's DataGridView loses the first row added to an emptied bound table, so the
+                // grid is unbound while the rows are replaced and bound again below.
+                GoupView.DataSource = null;
                 for (GrpName_i = groupTable.Rows.Count - 1; GrpName_i >= 0; GrpName_i--)
                 {
                     groupTable.Rows.Remove(groupTable.Rows[GrpName_i]);
@@ -217,7 +220,9 @@ namespace ValbeNex
             int RomName_i, RomMax, select;
             long su = 0;
 
-            if (formStart == 1)
+            // Mono raises SelectedIndexChanged with SelectedIndex -1 when the selected item is
+            // removed (.NET does not); there is no group to show then.
+            if (formStart == 1 && groupList.SelectedIndex >= 0)
             {
                 bool val = long.TryParse(RoomMax.Text, out su);
                 // If the count box holds invalid text, the switch is refused before
@@ -238,6 +243,9 @@ namespace ValbeNex
                 RoomMax.Text = ConfigRoomName[select + 100].Trim();
 
                 RomMax = Convert.ToInt32(RoomMax.Text.Trim(), 10);
+                // Mono's DataGridView loses the first row added to an emptied bound table, so the
+                // grid is unbound while the rows are replaced and bound again below.
+                RoomView.DataSource = null;
                 for (RomName_i = roomTable.Rows.Count - 1; RomName_i >= 0; RomName_i--)
                 {
                     roomTable.Rows.Remove(roomTable.Rows[RomName_i]);
@@ -310,6 +318,9 @@ namespace ValbeNex
                 sw.WriteLine(sb.ToString());
                 sw.Close();
 
+                // Mono's DataGridView loses the first row added to an emptied bound table, so the
+                // grid is unbound while the rows are replaced and bound again below.
+                RoomView.DataSource = null;
                 for (RomName_i = roomTable.Rows.Count - 1; RomName_i >= 0; RomName_i--)
                 {
                     roomTable.Rows.Remove(roomTable.Rows[RomName_i]);
