@@ -3323,6 +3323,11 @@ namespace ValbeNex
             // The timer is stopped while working and restarted at the end, so the 300 ms gap
             // counts from the end of this tick's work.
             timer300ms.Stop();
+            // Mono's SerialPort never raises DataReceived, so the bytes waiting are handed on here.
+            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0)
+            {
+                serialPort1_DataReceived(serialPort1, null);
+            }
             // FormReset 2 requests a full reload of the name files. It is turned into 1 first so
             // RoomSystem_Load skips refilling the port list and Ho_Initial clears and rebuilds the
             // grid.
