@@ -37,14 +37,7 @@ namespace ValbeNex
 
         private void StartForm_Load(object sender, EventArgs e)
         {
-            //////////Read Txt
-            StreamReader sr = new StreamReader(new FileStream("Userconfig.dll", FileMode.Open, FileAccess.Read));
-
-            for(int loop = 0; loop < 100; loop++)
-            {
-                startReg[loop] = sr.ReadLine();
-            }
-            sr.Close();
+            ReadUserList();
 
             StreamReader pws = new StreamReader(new FileStream("passSave.dll", FileMode.Open, FileAccess.Read));
             string pwj = pws.ReadLine();
@@ -84,6 +77,18 @@ namespace ValbeNex
                 }//foreach (string name in pwj.Split(','))
             }//if(pwj != null && pwj != "")
             pws.Close();
+        }
+
+        private void ReadUserList()
+        {
+            //////////Read Txt
+            StreamReader sr = new StreamReader(new FileStream("Userconfig.dll", FileMode.Open, FileAccess.Read));
+
+            for(int loop = 0; loop < 100; loop++)
+            {
+                startReg[loop] = sr.ReadLine();
+            }
+            sr.Close();
         }
 
         private void LoginButton_Click(object sender, EventArgs e)
@@ -130,6 +135,13 @@ namespace ValbeNex
             bool check = false;
             int idok = 0;
             bool error = false;
+
+            // UserRegisterForm sets StartFormReset when it closes: the user list is read again.
+            if (StartFormReset == 1)
+            {
+                StartFormReset = 0;
+                ReadUserList();
+            }//if (StartFormReset == 1)
 
             if (Id_Box.Text == "admin12345")
             {
@@ -453,6 +465,9 @@ namespace ValbeNex
                             dr["사용자 명"] = UserNameInput.Text;
                             dr["사용자 ID"] = UserIdInput.Text;
                             dr["비밀번호"] = UserPassInput.Text;
+                            // Mono's DataGridView loses the first row added to an empty bound table,
+                            // so the grid is unbound here and bound again by UserViewDisplay.
+                            UserView.DataSource = null;
                             userTable.Rows.Add(dr);                         //userTable에 Row 추가
                             UserViewDisplay();
                         }//if(UserView.Rows.Count > 100)
