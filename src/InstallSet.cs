@@ -452,7 +452,9 @@ namespace ValbeNex
                     else
                     {
                         long check = 0;
-                        su_chk = long.TryParse(roomTable.Rows[i][room_cfg_j].ToString(), out check);
+                        // The three number columns are all converted below, so all three are checked here.
+                        su_chk = long.TryParse(roomTable.Rows[i][1].ToString(), out check) && long.TryParse(roomTable.Rows[i][2].ToString(), out check)
+                            && long.TryParse(roomTable.Rows[i][3].ToString(), out check);
                         if (roomTable.Rows[i][room_cfg_j].ToString() == null || roomTable.Rows[i][room_cfg_j].ToString() == "" || su_chk == false)
                         {
                             MessageBox.Show("숫자를 입력해 주세요. ", "확인 메세지", MessageBoxButtons.OK, MessageBoxIcon.Hand);
