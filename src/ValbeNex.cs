@@ -361,7 +361,8 @@ namespace ValbeNex
 
         private void UserRegisterForm_Load(object sender, EventArgs e)
         {
-            int loopcount = 0;
+            // A full list of 100 users has no empty line to stop at.
+            int loopcount = 100;
 
             StreamReader sr = new StreamReader(new FileStream(Application.StartupPath + "\\Userconfig.dll", FileMode.Open,
                 FileAccess.Read));
