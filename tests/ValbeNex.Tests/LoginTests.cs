@@ -47,6 +47,11 @@ namespace ValbeNex.Tests
                 StartForm start = Show();
                 Ui.Get<CheckBox>(start, "SaveIDchk").Checked = false;
                 Type(start, "kim", "pw2");
+                var eye = Ui.Get<PictureBox>(start, "ShowPassword");
+                Ui.Call(eye, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Equal('\0', Ui.Get<TextBox>(start, "Pass_Box").PasswordChar);
+                Ui.Call(eye, "OnMouseLeave", System.EventArgs.Empty);
+                Assert.Equal('*', Ui.Get<TextBox>(start, "Pass_Box").PasswordChar);
                 Ui.Call(start, "Pass_Box_KeyDown", null, new KeyEventArgs(Keys.Return));
 
                 Assert.NotNull(Ui.Open<RoomSystem>());

@@ -190,6 +190,25 @@ namespace ValbeNex.Tests
         }
 
         [Fact]
+        public void WithMoreThan16HoRowsThePollFollowsTheScrollBar()
+        {
+            Run(() =>
+            {
+                Ui.Edit("Set1RoomName.dll", Enumerable.Range(0, 20).Select(i => (i, $"{101 + i}호,{i + 1},0,1")).Append((100, "20")).ToArray());
+                main = new RoomSystem();
+                main.Show();
+                line = new Line();
+                Ui.Get<ComboBox>(main, "cboPort").Text = line.App;
+                Ui.Get<Button>(main, "btnOpen").PerformClick();
+                Assert.True(line.Sent(Poll));
+
+                Ui.Get<Panel>(main, "pnlRoom").VerticalScroll.Value = 70 * 17;
+                line.Forget();
+                Assert.True(line.Sent(1, 3, 1, 0x80, 0, 0x64));
+            });
+        }
+
+        [Fact]
         public void CommandsAreRefusedWhenClosedLockedOrOutOfRange()
         {
             Run(() =>
