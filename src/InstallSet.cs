@@ -411,6 +411,8 @@ namespace ValbeNex
                 {
                     groupList.Items.Insert(GrpName_i, ConfigGroupName[GrpName_i].ToString());
                 }
+                // Mono clears the combo's text when its selected item is removed (.NET keeps it).
+                groupList.Text = ConfigGroupName[groupList_CurrIndex];
             }
         }
 

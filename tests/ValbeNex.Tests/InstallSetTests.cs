@@ -80,6 +80,7 @@ namespace ValbeNex.Tests
                 Assert.Equal("별관", Ui.Lines("Set0GroupName.dll")[1]);
                 var groupList = Ui.Get<ComboBox>(settings, "groupList");
                 Assert.Equal("별관", groupList.Items[1]);
+                Assert.Equal("1동", groupList.Text);
 
                 groupList.SelectedIndex = 1;
                 Ui.Get<TextBox>(settings, "RoomMax").Text = "2";
