@@ -27,13 +27,13 @@ namespace ValbeNex
             this.GroupSetBox = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.GroupMax = new System.Windows.Forms.TextBox();
-            this.GoupView = new System.Windows.Forms.DataGridView();
+            this.GoupView = new NewRowGridView();
             this.RoomBox = new System.Windows.Forms.GroupBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.groupList = new System.Windows.Forms.ComboBox();
             this.RoomMax = new System.Windows.Forms.TextBox();
-            this.RoomView = new System.Windows.Forms.DataGridView();
+            this.RoomView = new NewRowGridView();
             this.label4 = new System.Windows.Forms.Label();
             this.RoomDown = new System.Windows.Forms.CheckBox();
             this.GroupSetBox.SuspendLayout();

@@ -49,7 +49,7 @@ namespace ValbeNex
             UserRegbtn = new System.Windows.Forms.Button();
             UserConfirmBox = new System.Windows.Forms.GroupBox();
             UserCancelbtn = new System.Windows.Forms.Button();
-            UserView = new System.Windows.Forms.DataGridView();
+            UserView = new NewRowGridView();
             UserRegisterBox.SuspendLayout();
             UserConfirmBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)UserView).BeginInit();

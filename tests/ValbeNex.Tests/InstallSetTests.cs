@@ -104,6 +104,44 @@ namespace ValbeNex.Tests
             });
         }
 
+        /// <summary>Enters the grid's new (*) row and goes back to the first row, as a click does.</summary>
+        internal static void EnterAndLeaveTheNewRow(DataGridView grid)
+        {
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+        }
+
+        [Fact]
+        public void LeavingTheNewRowOfTheGroupGridAddsNoGroup()
+        {
+            Ui.Run(() =>
+            {
+                InstallSet settings = Open();
+                var grid = Ui.Get<DataGridView>(settings, "GoupView");
+                EnterAndLeaveTheNewRow(grid);
+                Assert.Equal(1, Ui.Get<DataTable>(settings, "groupTable").Rows.Count);
+
+                Ui.Get<DataTable>(settings, "groupTable").Rows[0][0] = "본관";
+                Ui.Call(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(new[] { "본관", "2동", "3동" }, Ui.Lines("Set0GroupName.dll").Take(3));
+            });
+        }
+
+        [Fact]
+        public void LeavingTheNewRowOfTheRoomGridAddsNoRow()
+        {
+            Ui.Run(() =>
+            {
+                InstallSet settings = Open();
+                EnterAndLeaveTheNewRow(Ui.Get<DataGridView>(settings, "RoomView"));
+                Assert.Equal(1, Ui.Get<DataTable>(settings, "roomTable").Rows.Count);
+
+                EditRow(settings, 0, "101A", "1", "0", "4");
+                Assert.Equal("101A,1,0,4", Ui.Lines("Set1RoomName.dll")[0]);
+                Assert.Empty(Ui.Messages);
+            });
+        }
+
         [Fact]
         public void CountsThatAreNotNumbersOrOutOfRangeAreRefused()
         {

@@ -1,3 +1,4 @@
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -50,6 +51,22 @@ namespace ValbeNex.Tests
                 Ui.Get<Button>(start, "LoginButton").PerformClick();
                 Assert.NotNull(Ui.Open<RoomSystem>());
                 Assert.Empty(Ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void LeavingTheNewRowOfTheUserGridAddsNoUser()
+        {
+            Ui.Run(() =>
+            {
+                File.WriteAllText(Path.Combine(Ui.Folder, "Userconfig.dll"), "kim,kim1,pw1\r\nlee,lee1,pw2");
+                UserRegisterForm users = OpenUsers();
+                var grid = Ui.Get<DataGridView>(users, "UserView");
+                InstallSetTests.EnterAndLeaveTheNewRow(grid);
+                Assert.Equal(2, Ui.Get<DataTable>(users, "userTable").Rows.Count);
+
+                Register(users, "choi", "choi1", "pw3");
+                Assert.Equal("kim,kim1,pw1\r\nlee,lee1,pw2\r\nchoi,choi1,pw3", File.ReadAllText(Path.Combine(Ui.Folder, "Userconfig.dll")));
             });
         }
 
