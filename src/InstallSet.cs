@@ -185,9 +185,6 @@ namespace ValbeNex
                 sw.Close();
 
                 // Rows are removed from last to first so the remaining indices stay valid.
-                // Mono's DataGridView loses the first row added to an emptied bound table, so the
-                // grid is unbound while the rows are replaced and bound again below.
-                GoupView.DataSource = null;
                 for (GrpName_i = groupTable.Rows.Count - 1; GrpName_i >= 0; GrpName_i--)
                 {
                     groupTable.Rows.Remove(groupTable.Rows[GrpName_i]);
@@ -243,9 +240,6 @@ namespace ValbeNex
                 RoomMax.Text = ConfigRoomName[select + 100].Trim();
 
                 RomMax = Convert.ToInt32(RoomMax.Text.Trim(), 10);
-                // Mono's DataGridView loses the first row added to an emptied bound table, so the
-                // grid is unbound while the rows are replaced and bound again below.
-                RoomView.DataSource = null;
                 for (RomName_i = roomTable.Rows.Count - 1; RomName_i >= 0; RomName_i--)
                 {
                     roomTable.Rows.Remove(roomTable.Rows[RomName_i]);
@@ -318,9 +312,6 @@ namespace ValbeNex
                 sw.WriteLine(sb.ToString());
                 sw.Close();
 
-                // Mono's DataGridView loses the first row added to an emptied bound table, so the
-                // grid is unbound while the rows are replaced and bound again below.
-                RoomView.DataSource = null;
                 for (RomName_i = roomTable.Rows.Count - 1; RomName_i >= 0; RomName_i--)
                 {
                     roomTable.Rows.Remove(roomTable.Rows[RomName_i]);

@@ -466,9 +466,6 @@ namespace ValbeNex
                             dr["사용자 명"] = UserNameInput.Text;
                             dr["사용자 ID"] = UserIdInput.Text;
                             dr["비밀번호"] = UserPassInput.Text;
-                            // Mono's DataGridView loses the first row added to an empty bound table,
-                            // so the grid is unbound here and bound again by UserViewDisplay.
-                            UserView.DataSource = null;
                             userTable.Rows.Add(dr);                         //userTable에 Row 추가
                             UserViewDisplay();
                         }//if(UserView.Rows.Count > 100)
