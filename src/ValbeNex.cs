@@ -488,11 +488,12 @@ namespace ValbeNex
 
         private void UserCancelbtn_Click(object sender, EventArgs e)
         {
-            if (UserView.Rows.Count <= 2)
+            // The new (*) row holds no user, so there is nothing to delete while it is current.
+            if (UserView.Rows.Count <= 2 || UserView.CurrentRow.IsNewRow)
             {
                 MessageBox.Show("삭제할 수 없습니다.", "확인 메세지",
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }//if (UserView.Rows.Count <= 2)
+            }//if (UserView.Rows.Count <= 2 || UserView.CurrentRow.IsNewRow)
             else
             {
                 if(UserView.CurrentRow.Index == UserView.Rows.Count - 1)

@@ -71,7 +71,7 @@ namespace ValbeNex.Tests
         }
 
         [Fact]
-        public void IncompleteEntriesCommasAFullListAndTheLastUserAreRefused()
+        public void IncompleteEntriesCommasAFullListTheLastUserAndTheNewRowAreRefused()
         {
             Ui.Run(() =>
             {
@@ -96,8 +96,12 @@ namespace ValbeNex.Tests
                 Ui.Messages.Clear();
                 users = OpenUsers();
                 Register(users, "x", "y", "z");
-                Assert.Equal(new[] { "최대 100명으로 더 이상 등록할 수 없습니다." }, Ui.Messages);
+                var grid = Ui.Get<DataGridView>(users, "UserView");
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+                Ui.Get<Button>(users, "UserCancelbtn").PerformClick();
+                Assert.Equal(new[] { "최대 100명으로 더 이상 등록할 수 없습니다.", "삭제할 수 없습니다." }, Ui.Messages);
                 Assert.Equal(full, File.ReadAllText(Path.Combine(Ui.Folder, "Userconfig.dll")));
+                Assert.Equal(100, Ui.Get<DataTable>(users, "userTable").Rows.Count);
             });
         }
     }
