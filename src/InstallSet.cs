@@ -470,7 +470,7 @@ namespace ValbeNex
                             continue;
                         }
                         // Channel numbers run from 0 to 7 on one controller.
-                        if (room_start > 7)
+                        if (room_start < 0 || room_start > 7)
                         {
                             MessageBox.Show("범위는 0~7이며, 밸브제어기의 방시작 번호를 입력해 주세요. ", "확인 메세지", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             room_check = 1; room_cfg_j = 10; i = 1000;
