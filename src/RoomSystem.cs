@@ -1249,6 +1249,20 @@ namespace ValbeNex
                     }
                 }
                 
+                // An open room popup is detached first, so that it is not disposed with its room
+                // below and pnlSet_Index does not point into the new grid.
+                if (pnlSet_type == 1)
+                {
+                    this.pnlFuncSet.Hide();
+                    this.roomPanel[pnlSet_Index].Controls.Remove(this.pnlFuncSet);
+                    pnlSet_type = 0;
+                }
+                if (pnlSet_type == 2)
+                {
+                    this.pnlTempSet.Hide();
+                    this.roomPanel[pnlSet_Index].Controls.Remove(this.pnlTempSet);
+                    pnlSet_type = 0;
+                }
                 // Removing each HoPanel from pnlRoom takes its whole room subtree off screen.
                 for (int i = this.HoButton.Count; i > 0; i--)
                 {
@@ -1342,6 +1356,9 @@ namespace ValbeNex
                 }
                 for (int i = this.HoPanel.Count; i > 0; i--)
                 {
+                    // Disposing a Ho panel frees the handles of its Ho button and of its whole
+                    // room subtree.
+                    this.HoPanel[i - 1].Dispose();
                     this.HoPanel.RemoveAt(i - 1);
                 }
                 for (int i = this.pwrLabel.Count; i > 0; i--)
@@ -2855,19 +2872,19 @@ namespace ValbeNex
                             b = a + 1;
                         }
                     }
-                    ScrollPosMin = ntxAddr[hoDSPTemp] / 4;
+                    ScrollPosMin = (ntxAddr[hoDSPTemp] - 1) / 4;
                 }
                 else
-                    ScrollPosMin = ntxAddr[pnlRoom.VerticalScroll.Value / 70] / 4;
+                    ScrollPosMin = (ntxAddr[pnlRoom.VerticalScroll.Value / 70] - 1) / 4;
             }
             else
             {
                 ScrollPosMin = 0;
             }
             ScrollPosMax = ScrollPosMin + 4;
-            // This scans Ho entries ScrollPosMin * 4 to ScrollPosMax * 4 - 1, at most sixteen.
-            // With 16 or fewer entries it covers Ho 0 to 15.
-            for (int m = ScrollPosMin * 4; m < (ScrollPosMax * 4); m++)
+            // This scans Ho entries ScrollPosMin * 4 to ScrollPosMax * 4 - 1, at most sixteen,
+            // and none past the last one. With 16 or fewer entries it covers them all.
+            for (int m = ScrollPosMin * 4; m < (ScrollPosMax * 4) && m < HoDSPmaxNo; m++)
             {
                 l = RoomMax[m];
                 // PowerState, RoomState and Lock have eight room columns, so RoomMax is capped at
@@ -3363,8 +3380,8 @@ namespace ValbeNex
                 {
                     Display_Delay--;
                     // More than 16 Ho entries do not fit in four poll blocks, so the window
-                    // follows the scroll position. The first visible Ho's ntxAddr / 4 selects the
-                    // first block.
+                    // follows the scroll position. The block holding the first visible Ho's
+                    // controller, (ntxAddr - 1) / 4, is the first block.
                     if (HoDSPmaxNo > 16)
                     {
                         if (RoomDSPmode == 0)
@@ -3383,11 +3400,11 @@ namespace ValbeNex
                                     b = a + 1;
                                 }
                             }
-                            ScrollPosMin = ntxAddr[hoDSPTemp] / 4;
+                            ScrollPosMin = (ntxAddr[hoDSPTemp] - 1) / 4;
                         }
                         else
                         {
-                            ScrollPosMin = ntxAddr[pnlRoom.VerticalScroll.Value / 70] / 4;
+                            ScrollPosMin = (ntxAddr[pnlRoom.VerticalScroll.Value / 70] - 1) / 4;
                         }
                     }
                     else
@@ -3442,10 +3459,10 @@ namespace ValbeNex
                                         b = a + 1;
                                     }
                                 }
-                                ScrollPosMin = ntxAddr[hoDSPTemp] / 4;
+                                ScrollPosMin = (ntxAddr[hoDSPTemp] - 1) / 4;
                             }
                             else
-                                ScrollPosMin = ntxAddr[pnlRoom.VerticalScroll.Value / 70] / 4;
+                                ScrollPosMin = (ntxAddr[pnlRoom.VerticalScroll.Value / 70] - 1) / 4;
                         }
                         else
                         {
@@ -3555,10 +3572,10 @@ namespace ValbeNex
                                     b = a + 1;
                                 }
                             }
-                            ScrollPosMin = ntxAddr[hoDSPTemp] / 4;
+                            ScrollPosMin = (ntxAddr[hoDSPTemp] - 1) / 4;
                         }
                         else
-                            ScrollPosMin = ntxAddr[pnlRoom.VerticalScroll.Value / 70] / 4;
+                            ScrollPosMin = (ntxAddr[pnlRoom.VerticalScroll.Value / 70] - 1) / 4;
                     }
                     else
                     {

@@ -87,10 +87,13 @@ def answer(frame):
     start, count = int.from_bytes(frame[2:4], "big"), int.from_bytes(frame[4:6], "big")
     targets = list(units.values()) if unit == 0 else [units[unit]] if unit in units else []
     if function == 3:
-        if start + count > ROOM_REGISTERS:
+        if start >= ROOM_REGISTERS:
             reply = bytes([unit, 0x83, 2])
         else:
-            data = b"".join(v.to_bytes(2, "big") for v in targets[0][start:start + count]) if targets else b""
+            # Registers past the rooms read as 0: the poll of block 24 (controllers 97 to 100)
+            # asks for 0x60 + 24 registers from 0x900.
+            registers = targets[0] + [0] * count if targets else []
+            data = b"".join(v.to_bytes(2, "big") for v in registers[start:start + count])
             reply = bytes([unit, 3, len(data)]) + data
     elif function == 6:
         ok = all([write(registers, start, [count]) for registers in targets])

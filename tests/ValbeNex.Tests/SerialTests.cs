@@ -94,9 +94,11 @@ namespace ValbeNex.Tests
                 Assert.True(RoomSystem.Lock[0, 3]);
                 Assert.Equal("--", Control<Label>("currTempValue", 2).Text);
 
+                Label shown = Control<Label>("currTempValue", 3);
                 Ui.Get<Button>(main, "btnClose").PerformClick();
                 Assert.Equal(Color.White, port.BackColor);
                 Assert.True(Shows("--", "--"));
+                Assert.True(shown.IsDisposed);
                 Ui.Get<Button>(main, "btnOpen").PerformClick();
                 line.Forget();
                 Assert.True(line.Sent(Poll));
@@ -130,6 +132,7 @@ namespace ValbeNex.Tests
         {
             Run(() =>
             {
+                Ui.Edit("Set0GroupName.dll", (100, "2"));
                 Start();
                 Ui.Click(Control<PictureBox>("pwrPng", 3));
                 Assert.True(line.Sent(1, 6, 0, 0x21, 1, 0));
@@ -149,6 +152,12 @@ namespace ValbeNex.Tests
                 byte power = (byte)(RoomSystem.PowerState[0, 3] ? 1 : 0);
                 Ui.Click(Control<PictureBox>("lockPng", 3));
                 Assert.True(line.Sent(1, 6, 0, 0x21, power, 0x80));
+
+                Ui.Click(Control<PictureBox>("funcPng", 2));
+                Ui.Call(Ui.Get<List<Button>>(main, "groupButton")[1], "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.True(Ui.Pump(() => Ui.Get<List<Panel>>(main, "roomPanel").Count == 1));
+                Ui.Click(Control<PictureBox>("funcPng", 0));
+                Assert.Same(Control<Panel>("roomPanel", 0), Ui.Get<Panel>(main, "pnlFuncSet").Parent);
                 Assert.Empty(Ui.Messages);
             });
         }
@@ -194,7 +203,7 @@ namespace ValbeNex.Tests
         {
             Run(() =>
             {
-                Ui.Edit("Set1RoomName.dll", Enumerable.Range(0, 20).Select(i => (i, $"{101 + i}호,{i + 1},0,1")).Append((100, "20")).ToArray());
+                Ui.Edit("Set1RoomName.dll", Enumerable.Range(0, 100).Select(i => (i, $"{101 + i}호,{i + 1},0,1")).Append((100, "100")).ToArray());
                 main = new RoomSystem();
                 main.Show();
                 line = new Line();
@@ -205,6 +214,17 @@ namespace ValbeNex.Tests
                 Ui.Get<Panel>(main, "pnlRoom").VerticalScroll.Value = 70 * 17;
                 line.Forget();
                 Assert.True(line.Sent(1, 3, 1, 0x80, 0, 0x64));
+
+                // The first visible Ho is on controller 90: the window starts at block 22, where it is byte 48.
+                Ui.Get<Panel>(main, "pnlRoom").VerticalScroll.Value = 70 * 90;
+                line.Forget();
+                Assert.True(line.Sent(1, 3, 8, 0x40, 0, 0x76));
+                var data = new byte[0xEC];
+                data[48] = 2;
+                data[51] = 215;
+                data[53] = 250;
+                line.Reply(Line.WithCrc(new byte[] { 1, 3, 0xEC }.Concat(data).ToArray()));
+                Assert.True(Ui.Pump(() => Control<Label>("currTempValue", 89).Text == "21" && Control<Label>("setTempValue", 89).Text == "25"));
             });
         }
 
