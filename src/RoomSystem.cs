@@ -282,13 +282,12 @@ namespace ValbeNex
         /// </summary>
         private void btnOpen_Click(object sender, EventArgs e)
         {
-            string s = "9600";
             try
             {
                 if (!this.serialPort1.IsOpen)
                 {
                     this.serialPort1.PortName = this.cboPort.Text;
-                    this.serialPort1.BaudRate = Convert.ToInt32(s);
+                    this.serialPort1.BaudRate = 9600;
                     StreamWriter writer = new StreamWriter(new FileStream(Application.StartupPath + "\\RSconfig.dll", FileMode.Create));
                     writer.WriteLine(this.cboPort.Text);
                     writer.Close();
@@ -376,7 +375,7 @@ namespace ValbeNex
                         }
                         C1_txMB06 = C1_txMB06 + " " + strArray[j];
                     }
-                    txDataEnable = 3;
+                    txDataEnable = TX_COUNT;
                 }
                 else if (onGroupSetting == 0x3e8)
                 {
@@ -395,7 +394,7 @@ namespace ValbeNex
                     {
                         C1_txMB06 = C1number.ToString("X") + " 10 23 29 0 2 4 0 0 0 5";
                     }
-                    txDataEnable = 3;
+                    txDataEnable = TX_COUNT;
                     this.boxT_FuncSet.Text = "";
                 }
                 else if (onGroupSetting == 0x2328)
@@ -414,7 +413,7 @@ namespace ValbeNex
                     {
                         C1_txMB06 = "0 10 23 29 0 2 4 0 0 0 5";
                     }
-                    txDataEnable = 3;
+                    txDataEnable = TX_COUNT;
                 }
             }
             else
@@ -463,7 +462,7 @@ namespace ValbeNex
                         }
                         C1_txMB06 = C1_txMB06 + " " + strArray[j];
                     }
-                    txDataEnable = 3;
+                    txDataEnable = TX_COUNT;
                     this.boxT_LockSet.Text = "";
                 }
                 else if (onGroupSetting == 0x3e8)
@@ -477,7 +476,7 @@ namespace ValbeNex
                     {
                         C1_txMB06 = C1number.ToString("X") + " 10 23 29 0 2 4 0 0 0 8";
                     }
-                    txDataEnable = 3;
+                    txDataEnable = TX_COUNT;
                 }
                 else if (onGroupSetting == 0x2328)
                 {
@@ -489,7 +488,7 @@ namespace ValbeNex
                     {
                         C1_txMB06 = "0 10 23 29 0 2 4 0 0 0 8";
                     }
-                    txDataEnable = 3;
+                    txDataEnable = TX_COUNT;
                 }
             }
             else
@@ -537,7 +536,7 @@ namespace ValbeNex
                         }
                         C1_txMB06 = C1_txMB06 + " " + strArray[j];
                     }
-                    txDataEnable = 3;
+                    txDataEnable = TX_COUNT;
                     this.boxT_PowerSet.Text = "";
                 }
                 else if (onGroupSetting == 0x3e8)
@@ -551,7 +550,7 @@ namespace ValbeNex
                     {
                         C1_txMB06 = C1number.ToString("X") + " 10 23 29 0 2 4 0 0 0 1";
                     }
-                    txDataEnable = 3;
+                    txDataEnable = TX_COUNT;
                     this.boxT_PowerSet.Text = "";
                 }
                 else if (onGroupSetting == 0x2328)
@@ -564,7 +563,7 @@ namespace ValbeNex
                     {
                         C1_txMB06 = "0 10 23 29 0 2 4 0 0 0 1";
                     }
-                    txDataEnable = 3;
+                    txDataEnable = TX_COUNT;
                     this.boxT_PowerSet.Text = "";
                 }
             }
@@ -626,7 +625,7 @@ namespace ValbeNex
                             }
                             C1_txMB06 = C1_txMB06 + " " + strArray[j];
                         }
-                        txDataEnable = 3;
+                        txDataEnable = TX_COUNT;
                     }
                     else if (onGroupSetting == 0x3e8)
                     {
@@ -634,13 +633,13 @@ namespace ValbeNex
                         // the temperature in tenths. Example: 23 gives data "0 0 0 E6".
                         str5 = " " + (num2 / 0x100).ToString("X") + " " + (num2 % 0x100).ToString("X");
                         C1_txMB06 = C1number.ToString("X") + " 10 23 2A 0 2 4 0 0" + str5;
-                        txDataEnable = 3;
+                        txDataEnable = TX_COUNT;
                     }
                     else if (onGroupSetting == 0x2328)
                     {
                         str5 = " " + (num2 / 0x100).ToString("X") + " " + (num2 % 0x100).ToString("X");
                         C1_txMB06 = "0 10 23 2A 0 2 4 0 0" + str5;
-                        txDataEnable = 3;
+                        txDataEnable = TX_COUNT;
                     }
                 }
                 else
@@ -786,7 +785,7 @@ namespace ValbeNex
                             C1_txMB06 = C1number.ToString("X") + " 6 " + addrHigh + " " + addrLow + " 0 " + detail;
                             this.pwrPng[index].Image = ValbeNex.Properties.Resources.btn_power_Off;
                         }
-                        txDataEnable = 3;
+                        txDataEnable = TX_COUNT;
                     }
                     else
                     {
@@ -1018,7 +1017,7 @@ namespace ValbeNex
                     // "X2" and "X" both give at most two digits here, so either passes the
                     // 200-byte send filter.
                     C1_txMB06 = C1number.ToString("X") + " 6 " + addrHigh + " " + addrLow + " " + power + " " + detail.ToString("X2");
-                    txDataEnable = 3;
+                    txDataEnable = TX_COUNT;
                 }
                 else
                 {
@@ -1082,7 +1081,7 @@ namespace ValbeNex
                 this.pnlFuncSet.Hide();
                 this.roomPanel[pnlSet_Index].Controls.Remove(this.pnlFuncSet);
                 pnlSet_type = 0;
-                txDataEnable = 3;
+                txDataEnable = TX_COUNT;
             }
             else
             {
@@ -3434,7 +3433,7 @@ namespace ValbeNex
                     {
                         string str2 = Crc16.ComputeCrc(C1_txMB06);
                         str5 = C1_txMB06 + " " + str2;
-                        txDataEnable = (byte)(txDataEnable - 1);
+                        txDataEnable--;
                     }
                     else
                     {
