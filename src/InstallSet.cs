@@ -543,11 +543,7 @@ namespace ValbeNex
         
         private void InstallSet_FormClosed(object sender, FormClosedEventArgs e)
         {
-            RoomSystem tmp_Sys = new RoomSystem();
-            // FormReset is set on the class itself, not on the instance created above.
             RoomSystem.FormReset = 2;
-            
-            tmp_Sys.Close();
         }
 
         private void RoomDown_CheckedChanged(object sender, EventArgs e)

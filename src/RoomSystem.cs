@@ -341,7 +341,6 @@ namespace ValbeNex
                     index = ((ntxAddr[onGroupSetting - 1] - 1) * 0x18) + (RoomStartNo[onGroupSetting - 1] * 3);
                     str3 = (index / 0x100).ToString("X");
                     str4 = (index % 0x100).ToString("X");
-                    C1_RxData[(index * 2) + 1].ToString("X");
                     // 0x30 = 48 bytes, eight rooms of six bytes, the most one Ho can hold.
                     for (int i = 0; i < 0x30; i++)
                     {
@@ -439,7 +438,6 @@ namespace ValbeNex
                     index = ((ntxAddr[onGroupSetting - 1] - 1) * 0x18) + (RoomStartNo[onGroupSetting - 1] * 3);
                     str3 = (index / 0x100).ToString("X");
                     str4 = (index % 0x100).ToString("X");
-                    C1_RxData[(index * 2) + 1].ToString("X");
                     for (int i = 0; i < 0x30; i++)
                     {
                         strArray[i] = C1_RxData[(index * 2) + i].ToString("X");
@@ -514,7 +512,6 @@ namespace ValbeNex
                     index = ((ntxAddr[onGroupSetting - 1] - 1) * 0x18) + (RoomStartNo[onGroupSetting - 1] * 3);
                     str3 = (index / 0x100).ToString("X");
                     str4 = (index % 0x100).ToString("X");
-                    C1_RxData[(index * 2) + 1].ToString("X");
                     for (int i = 0; i < 0x30; i++)
                     {
                         strArray[i] = C1_RxData[(index * 2) + i].ToString("X");
@@ -585,7 +582,6 @@ namespace ValbeNex
             string str4 = "";
             string str5 = "";
             int num2 = 0;
-            int num3 = 0;
             string[] strArray = new string[0x30];
             str5 = this.boxT_TempSet.Text;
             long num4 = 0L;
@@ -600,7 +596,6 @@ namespace ValbeNex
                         index = ((ntxAddr[onGroupSetting - 1] - 1) * 0x18) + (RoomStartNo[onGroupSetting - 1] * 3);
                         str3 = (index / 0x100).ToString("X");
                         str4 = (index % 0x100).ToString("X");
-                        C1_RxData[(index * 2) + 1].ToString("X");
                         for (int i = 0; i < 0x30; i++)
                         {
                             strArray[i] = C1_RxData[(index * 2) + i].ToString("X");
@@ -615,13 +610,11 @@ namespace ValbeNex
                             // then low.
                             if ((j % 6) == 4)
                             {
-                                num3 = num2 / 0x100;
-                                strArray[j] = num3.ToString("X");
+                                strArray[j] = (num2 / 0x100).ToString("X");
                             }
                             else if ((j % 6) == 5)
                             {
-                                num3 = num2 % 0x100;
-                                strArray[j] = num3.ToString("X");
+                                strArray[j] = (num2 % 0x100).ToString("X");
                             }
                             C1_txMB06 = C1_txMB06 + " " + strArray[j];
                         }
@@ -3136,27 +3129,19 @@ namespace ValbeNex
                     if (rxSumSize >= 0xc5)
                     {
                         int index = 0;
-                        int num3 = 0;
                         string[] strArray = strTotalRxData.Split(new char[] { ' ' });
-                        if (num3 == 0)
+                        // Only UartRxData[0] (the unit number) and UartRxData[2] (the byte
+                        // count) are used below. index stops advancing at 3, so later tokens
+                        // keep landing in slot 3.
+                        foreach (string str4 in strArray)
                         {
-                            // Only UartRxData[0] (the unit number) and UartRxData[2] (the byte
-                            // count) are used below. index stops advancing at 3, so later tokens
-                            // keep landing in slot 3.
-                            foreach (string str4 in strArray)
+                            if ("" != str4)
                             {
-                                if ("" != str4)
-                                {
-                                    UartRxData[index] = Convert.ToByte(str4, 16);
-                                }
-                                if (index < 3)
-                                {
-                                    index++;
-                                }
-                                else
-                                {
-                                    num3 = 1;
-                                }
+                                UartRxData[index] = Convert.ToByte(str4, 16);
+                            }
+                            if (index < 3)
+                            {
+                                index++;
                             }
                         }
                         // A frame is complete once byte count + 5 bytes are in. Replies from any
@@ -3173,28 +3158,26 @@ namespace ValbeNex
                             string str = Crc16.ComputeCrc(strResult);
                             string str5 = strTotalRxData.Substring(num4 - 6, 2);
                             string str6 = strTotalRxData.Substring(num4 - 3, 2);
-                            int num5 = Convert.ToInt32(str5, 0x10);
                             // Both received CRC bytes are re-rendered with "X", which drops
                             // leading zeros, and joined by one space so they compare as text with
                             // the Crc16.ComputeCrc result.
-                            RxcrcResult = num5.ToString("X") + " " + Convert.ToInt32(str6, 0x10).ToString("X");
+                            RxcrcResult = Convert.ToInt32(str5, 0x10).ToString("X") + " " + Convert.ToInt32(str6, 0x10).ToString("X");
                             // Replies are copied into C1_RxData only while no write is being
                             // repeated (txDataEnable == 0).
                             if ((str == RxcrcResult) && (txDataEnable == 0))
                             {
-                                string[] strArray2 = strTotalRxData.Split(new char[] { ' ' });
                                 int num6 = 0;
                                 int num7 = 0;
                                 // num7 counts non-empty tokens: 0 is the unit, 1 the function, 2
                                 // the byte count and 3 to 0xC2 the 192 data bytes. The first CRC
                                 // token lands in the last branch and clears the accumulator.
-                                foreach (string str7 in strArray2)
+                                foreach (string str7 in strArray)
                                 {
                                     if ((str7 != null) && ("" != str7))
                                     {
                                         if (num7 == 0)
                                         {
-                                            Convert.ToInt32(str7, 0x10);
+                                            // The unit number, already checked through UartRxData[0].
                                         }
                                         else if (num7 == 2)
                                         {
@@ -3431,15 +3414,11 @@ namespace ValbeNex
                     // happens meanwhile.
                     if (txDataEnable > 0)
                     {
-                        string str2 = Crc16.ComputeCrc(C1_txMB06);
-                        str5 = C1_txMB06 + " " + str2;
+                        str5 = C1_txMB06 + " " + Crc16.ComputeCrc(C1_txMB06);
                         txDataEnable--;
                     }
                     else
                     {
-                        string str3 = "";
-                        int num2 = 0;
-                        int num3 = 0;
                         string str4 = "";
                         string str5_ = "";
                         string str6 = "";
@@ -3499,8 +3478,7 @@ namespace ValbeNex
                             // reply so serialPort1_DataReceived can tell which block it is.
                             // Example: k = 1 reads 0x61 registers from 0x0060.
                             startAddr = txSizeIndex * 0x60;
-                            num3 = 0x60 + txSizeIndex;
-                            str6 = num3.ToString("X");
+                            str6 = (0x60 + txSizeIndex).ToString("X");
                             txSizeIndex++;
                         }
                         else
@@ -3513,20 +3491,15 @@ namespace ValbeNex
                                 txSizeIndex1 = 0;
                             }
                             startAddr = txSizeIndex1 * 0x60;
-                            num3 = 0x60 + txSizeIndex1;
-                            str6 = num3.ToString("X");
+                            str6 = (0x60 + txSizeIndex1).ToString("X");
                             txSizeIndex1++;
                         }
-                        str3 = C1number.ToString("X");
-                        num2 = startAddr / 0x100;
-                        num3 = startAddr % 0x100;
-                        str4 = num2.ToString("X");
-                        str5_ = num3.ToString("X");
+                        str4 = (startAddr / 0x100).ToString("X");
+                        str5_ = (startAddr % 0x100).ToString("X");
                         // This is a function 3 request: unit, 3, start address high and low,
                         // quantity high (always 0) and low, all as hex tokens.
-                        C1_txMB03 = str3 + " 3 " + str4 + " " + str5_ + " 0 " + str6;
-                        string str7 = Crc16.ComputeCrc(C1_txMB03);
-                        str5 = C1_txMB03 + " " + str7;
+                        C1_txMB03 = C1number.ToString("X") + " 3 " + str4 + " " + str5_ + " 0 " + str6;
+                        str5 = C1_txMB03 + " " + Crc16.ComputeCrc(C1_txMB03);
                     }
 
 

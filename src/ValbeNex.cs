@@ -355,7 +355,6 @@ namespace ValbeNex
 
         private void UserRegisterForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            new StartForm();
             StartForm.StartFormReset = 1;
         }
 
