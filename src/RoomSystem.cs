@@ -207,9 +207,9 @@ namespace ValbeNex
                     Ho_Initial();
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                MessageBox.Show(exception1.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(exception.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -295,9 +295,9 @@ namespace ValbeNex
                     this.cboPort.BackColor = Color.GreenYellow;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
-                MessageBox.Show(exception1.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -322,14 +322,14 @@ namespace ValbeNex
         private void btnT_FuncSet_Click(object sender, EventArgs e)
         {
             int index = 0;
-            string text = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            string[] strArray = new string[0x30];
-            str5 = this.boxT_FuncSet.Text;
-            if (str5 != "")
+            string quantity = "";
+            string byteCount = "";
+            string addrHigh = "";
+            string addrLow = "";
+            string command = "";
+            string[] roomBytes = new string[0x30];
+            command = this.boxT_FuncSet.Text;
+            if (command != "")
             {
                 // A per-Ho write is one function 0x10 frame covering all of that Ho's rooms. The
                 // last polled bytes are copied and only the targeted byte of each six-byte room
@@ -339,40 +339,40 @@ namespace ValbeNex
                     // index here is the register address of the Ho's first room; it is reused
                     // below as the register quantity.
                     index = ((ntxAddr[onGroupSetting - 1] - 1) * 0x18) + (RoomStartNo[onGroupSetting - 1] * 3);
-                    str3 = (index / 0x100).ToString("X");
-                    str4 = (index % 0x100).ToString("X");
+                    addrHigh = (index / 0x100).ToString("X");
+                    addrLow = (index % 0x100).ToString("X");
                     // 0x30 = 48 bytes, eight rooms of six bytes, the most one Ho can hold.
                     for (int i = 0; i < 0x30; i++)
                     {
-                        strArray[i] = C1_RxData[(index * 2) + i].ToString("X");
+                        roomBytes[i] = C1_RxData[(index * 2) + i].ToString("X");
                     }
                     // The quantity is RoomMax * 3 registers and the byte count is twice that.
                     // Example: ntxAddr 1, RoomStartNo 0, RoomMax 2 gives the header "unit 10 0 0 0
                     // 6 C" followed by 12 data bytes.
                     index = RoomMax[onGroupSetting - 1] * 3;
-                    text = index.ToString("X");
-                    str2 = (index * 2).ToString("X");
-                    C1_txMB06 = (C1number.ToString("X") + " 10 " + str3 + " " + str4 + " 0 " + text) + " " + str2;
+                    quantity = index.ToString("X");
+                    byteCount = (index * 2).ToString("X");
+                    C1_txMB06 = (C1number.ToString("X") + " 10 " + addrHigh + " " + addrLow + " 0 " + quantity) + " " + byteCount;
                     for (int j = 0; j < (index * 2); j++)
                     {
                         // j % 6 == 0 is each room's mode byte, using the same 2, 3, 5 values as a
                         // polled room record.
                         if ((j % 6) == 0)
                         {
-                            if (str5 == "실내")
+                            if (command == "실내")
                             {
-                                strArray[j] = "2";
+                                roomBytes[j] = "2";
                             }
-                            else if (str5 == "예약")
+                            else if (command == "예약")
                             {
-                                strArray[j] = "3";
+                                roomBytes[j] = "3";
                             }
-                            else if (str5 == "외출")
+                            else if (command == "외출")
                             {
-                                strArray[j] = "5";
+                                roomBytes[j] = "5";
                             }
                         }
-                        C1_txMB06 = C1_txMB06 + " " + strArray[j];
+                        C1_txMB06 = C1_txMB06 + " " + roomBytes[j];
                     }
                     txDataEnable = TX_COUNT;
                 }
@@ -381,15 +381,15 @@ namespace ValbeNex
                     // Group and building commands write two registers from 0x2329 with four data
                     // bytes, and the command code is the last byte. Here 3, 4 and 5 stand for the
                     // modes, unlike the 2, 3 and 5 written into room records.
-                    if (str5 == "실내")
+                    if (command == "실내")
                     {
                         C1_txMB06 = C1number.ToString("X") + " 10 23 29 0 2 4 0 0 0 3";
                     }
-                    else if (str5 == "예약")
+                    else if (command == "예약")
                     {
                         C1_txMB06 = C1number.ToString("X") + " 10 23 29 0 2 4 0 0 0 4";
                     }
-                    else if (str5 == "외출")
+                    else if (command == "외출")
                     {
                         C1_txMB06 = C1number.ToString("X") + " 10 23 29 0 2 4 0 0 0 5";
                     }
@@ -398,17 +398,17 @@ namespace ValbeNex
                 }
                 else if (onGroupSetting == 0x2328)
                 {
-                    if (str5 == "실내")
+                    if (command == "실내")
                     {
                         // Unit 0 is the Modbus broadcast address, so every unit on the line
                         // receives this.
                         C1_txMB06 = "0 10 23 29 0 2 4 0 0 0 3";
                     }
-                    else if (str5 == "예약")
+                    else if (command == "예약")
                     {
                         C1_txMB06 = "0 10 23 29 0 2 4 0 0 0 4";
                     }
-                    else if (str5 == "외출")
+                    else if (command == "외출")
                     {
                         C1_txMB06 = "0 10 23 29 0 2 4 0 0 0 5";
                     }
@@ -424,41 +424,41 @@ namespace ValbeNex
         private void btnT_LockSet_Click(object sender, EventArgs e)
         {
             int index = 0;
-            string text = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            string[] strArray = new string[0x30];
-            str5 = this.boxT_LockSet.Text;
-            if (str5 != "")
+            string quantity = "";
+            string byteCount = "";
+            string addrHigh = "";
+            string addrLow = "";
+            string command = "";
+            string[] roomBytes = new string[0x30];
+            command = this.boxT_LockSet.Text;
+            if (command != "")
             {
                 if (onGroupSetting <= 100)
                 {
                     index = ((ntxAddr[onGroupSetting - 1] - 1) * 0x18) + (RoomStartNo[onGroupSetting - 1] * 3);
-                    str3 = (index / 0x100).ToString("X");
-                    str4 = (index % 0x100).ToString("X");
+                    addrHigh = (index / 0x100).ToString("X");
+                    addrLow = (index % 0x100).ToString("X");
                     for (int i = 0; i < 0x30; i++)
                     {
-                        strArray[i] = C1_RxData[(index * 2) + i].ToString("X");
+                        roomBytes[i] = C1_RxData[(index * 2) + i].ToString("X");
                     }
                     index = RoomMax[onGroupSetting - 1] * 3;
-                    text = index.ToString("X");
-                    str2 = (index * 2).ToString("X");
-                    C1_txMB06 = (C1number.ToString("X") + " 10 " + str3 + " " + str4 + " 0 " + text) + " " + str2;
+                    quantity = index.ToString("X");
+                    byteCount = (index * 2).ToString("X");
+                    C1_txMB06 = (C1number.ToString("X") + " 10 " + addrHigh + " " + addrLow + " 0 " + quantity) + " " + byteCount;
                     for (int j = 0; j < (index * 2); j++)
                     {
                         // The second byte of each room record is written as 80 or 0 as a whole,
                         // not just its 0x80 bit.
-                        if (((j % 6) == 1) && (str5 == "잠금 설정"))
+                        if (((j % 6) == 1) && (command == "잠금 설정"))
                         {
-                            strArray[j] = "80";
+                            roomBytes[j] = "80";
                         }
-                        else if (((j % 6) == 1) && (str5 == "잠금 해제"))
+                        else if (((j % 6) == 1) && (command == "잠금 해제"))
                         {
-                            strArray[j] = "0";
+                            roomBytes[j] = "0";
                         }
-                        C1_txMB06 = C1_txMB06 + " " + strArray[j];
+                        C1_txMB06 = C1_txMB06 + " " + roomBytes[j];
                     }
                     txDataEnable = TX_COUNT;
                     this.boxT_LockSet.Text = "";
@@ -466,11 +466,11 @@ namespace ValbeNex
                 else if (onGroupSetting == 0x3e8)
                 {
                     // Command code 7 sets the lock and 8 releases it.
-                    if (str5 == "잠금 설정")
+                    if (command == "잠금 설정")
                     {
                         C1_txMB06 = C1number.ToString("X") + " 10 23 29 0 2 4 0 0 0 7";
                     }
-                    else if (str5 == "잠금 해제")
+                    else if (command == "잠금 해제")
                     {
                         C1_txMB06 = C1number.ToString("X") + " 10 23 29 0 2 4 0 0 0 8";
                     }
@@ -478,11 +478,11 @@ namespace ValbeNex
                 }
                 else if (onGroupSetting == 0x2328)
                 {
-                    if (str5 == "잠금 설정")
+                    if (command == "잠금 설정")
                     {
                         C1_txMB06 = "0 10 23 29 0 2 4 0 0 0 7";
                     }
-                    else if (str5 == "잠금 해제")
+                    else if (command == "잠금 해제")
                     {
                         C1_txMB06 = "0 10 23 29 0 2 4 0 0 0 8";
                     }
@@ -498,40 +498,40 @@ namespace ValbeNex
         private void btnT_PowerSet_Click(object sender, EventArgs e)
         {
             int index = 0;
-            string text = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            string[] strArray = new string[0x30];
-            str5 = this.boxT_PowerSet.Text;
-            if (str5 != "")
+            string quantity = "";
+            string byteCount = "";
+            string addrHigh = "";
+            string addrLow = "";
+            string command = "";
+            string[] roomBytes = new string[0x30];
+            command = this.boxT_PowerSet.Text;
+            if (command != "")
             {
                 if (onGroupSetting <= 100)
                 {
                     index = ((ntxAddr[onGroupSetting - 1] - 1) * 0x18) + (RoomStartNo[onGroupSetting - 1] * 3);
-                    str3 = (index / 0x100).ToString("X");
-                    str4 = (index % 0x100).ToString("X");
+                    addrHigh = (index / 0x100).ToString("X");
+                    addrLow = (index % 0x100).ToString("X");
                     for (int i = 0; i < 0x30; i++)
                     {
-                        strArray[i] = C1_RxData[(index * 2) + i].ToString("X");
+                        roomBytes[i] = C1_RxData[(index * 2) + i].ToString("X");
                     }
                     index = RoomMax[onGroupSetting - 1] * 3;
-                    text = index.ToString("X");
-                    str2 = (index * 2).ToString("X");
-                    C1_txMB06 = (C1number.ToString("X") + " 10 " + str3 + " " + str4 + " 0 " + text) + " " + str2;
+                    quantity = index.ToString("X");
+                    byteCount = (index * 2).ToString("X");
+                    C1_txMB06 = (C1number.ToString("X") + " 10 " + addrHigh + " " + addrLow + " 0 " + quantity) + " " + byteCount;
                     for (int j = 0; j < (index * 2); j++)
                     {
                         // The mode byte of each room becomes 0 for off or 1 for on.
-                        if (((j % 6) == 0) && (str5 == "전원 꺼짐"))
+                        if (((j % 6) == 0) && (command == "전원 꺼짐"))
                         {
-                            strArray[j] = "0";
+                            roomBytes[j] = "0";
                         }
-                        else if (((j % 6) == 0) && (str5 == "전원 켜짐"))
+                        else if (((j % 6) == 0) && (command == "전원 켜짐"))
                         {
-                            strArray[j] = "1";
+                            roomBytes[j] = "1";
                         }
-                        C1_txMB06 = C1_txMB06 + " " + strArray[j];
+                        C1_txMB06 = C1_txMB06 + " " + roomBytes[j];
                     }
                     txDataEnable = TX_COUNT;
                     this.boxT_PowerSet.Text = "";
@@ -539,11 +539,11 @@ namespace ValbeNex
                 else if (onGroupSetting == 0x3e8)
                 {
                     // Command code 2 is off and 1 is on, the reverse of the per-room values.
-                    if (str5 == "전원 꺼짐")
+                    if (command == "전원 꺼짐")
                     {
                         C1_txMB06 = C1number.ToString("X") + " 10 23 29 0 2 4 0 0 0 2";
                     }
-                    else if (str5 == "전원 켜짐")
+                    else if (command == "전원 켜짐")
                     {
                         C1_txMB06 = C1number.ToString("X") + " 10 23 29 0 2 4 0 0 0 1";
                     }
@@ -552,11 +552,11 @@ namespace ValbeNex
                 }
                 else if (onGroupSetting == 0x2328)
                 {
-                    if (str5 == "전원 꺼짐")
+                    if (command == "전원 꺼짐")
                     {
                         C1_txMB06 = "0 10 23 29 0 2 4 0 0 0 2";
                     }
-                    else if (str5 == "전원 켜짐")
+                    else if (command == "전원 켜짐")
                     {
                         C1_txMB06 = "0 10 23 29 0 2 4 0 0 0 1";
                     }
@@ -576,47 +576,47 @@ namespace ValbeNex
         private void btnT_TempSet_Click(object sender, EventArgs e)
         {
             int index = 0;
-            string text = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            int num2 = 0;
-            string[] strArray = new string[0x30];
-            str5 = this.boxT_TempSet.Text;
-            long num4 = 0L;
-            bool flag = long.TryParse(str5, out num4);
-            if (this.serialPort1.IsOpen && ((str5 != "") && (flag != false)))
+            string quantity = "";
+            string byteCount = "";
+            string addrHigh = "";
+            string addrLow = "";
+            string setting = "";
+            int tenths = 0;
+            string[] roomBytes = new string[0x30];
+            setting = this.boxT_TempSet.Text;
+            long number = 0L;
+            bool isNumber = long.TryParse(setting, out number);
+            if (this.serialPort1.IsOpen && ((setting != "") && (isNumber != false)))
             {
-                num2 = Convert.ToInt32(str5, 10) * 10;
-                if ((num2 >= 50) && (num2 <= 450))
+                tenths = Convert.ToInt32(setting, 10) * 10;
+                if ((tenths >= 50) && (tenths <= 450))
                 {
                     if (onGroupSetting <= 100)
                     {
                         index = ((ntxAddr[onGroupSetting - 1] - 1) * 0x18) + (RoomStartNo[onGroupSetting - 1] * 3);
-                        str3 = (index / 0x100).ToString("X");
-                        str4 = (index % 0x100).ToString("X");
+                        addrHigh = (index / 0x100).ToString("X");
+                        addrLow = (index % 0x100).ToString("X");
                         for (int i = 0; i < 0x30; i++)
                         {
-                            strArray[i] = C1_RxData[(index * 2) + i].ToString("X");
+                            roomBytes[i] = C1_RxData[(index * 2) + i].ToString("X");
                         }
                         index = RoomMax[onGroupSetting - 1] * 3;
-                        text = index.ToString("X");
-                        str2 = (index * 2).ToString("X");
-                        C1_txMB06 = (C1number.ToString("X") + " 10 " + str3 + " " + str4 + " 0 " + text) + " " + str2;
+                        quantity = index.ToString("X");
+                        byteCount = (index * 2).ToString("X");
+                        C1_txMB06 = (C1number.ToString("X") + " 10 " + addrHigh + " " + addrLow + " 0 " + quantity) + " " + byteCount;
                         for (int j = 0; j < (index * 2); j++)
                         {
                             // Bytes 4 and 5 of each room record are the set temperature, high byte
                             // then low.
                             if ((j % 6) == 4)
                             {
-                                strArray[j] = (num2 / 0x100).ToString("X");
+                                roomBytes[j] = (tenths / 0x100).ToString("X");
                             }
                             else if ((j % 6) == 5)
                             {
-                                strArray[j] = (num2 % 0x100).ToString("X");
+                                roomBytes[j] = (tenths % 0x100).ToString("X");
                             }
-                            C1_txMB06 = C1_txMB06 + " " + strArray[j];
+                            C1_txMB06 = C1_txMB06 + " " + roomBytes[j];
                         }
                         txDataEnable = TX_COUNT;
                     }
@@ -624,14 +624,14 @@ namespace ValbeNex
                     {
                         // The command writes two registers from 0x232A, the first 0 and the second
                         // the temperature in tenths. Example: 23 gives data "0 0 0 E6".
-                        str5 = " " + (num2 / 0x100).ToString("X") + " " + (num2 % 0x100).ToString("X");
-                        C1_txMB06 = C1number.ToString("X") + " 10 23 2A 0 2 4 0 0" + str5;
+                        setting = " " + (tenths / 0x100).ToString("X") + " " + (tenths % 0x100).ToString("X");
+                        C1_txMB06 = C1number.ToString("X") + " 10 23 2A 0 2 4 0 0" + setting;
                         txDataEnable = TX_COUNT;
                     }
                     else if (onGroupSetting == 0x2328)
                     {
-                        str5 = " " + (num2 / 0x100).ToString("X") + " " + (num2 % 0x100).ToString("X");
-                        C1_txMB06 = "0 10 23 2A 0 2 4 0 0" + str5;
+                        setting = " " + (tenths / 0x100).ToString("X") + " " + (tenths % 0x100).ToString("X");
+                        C1_txMB06 = "0 10 23 2A 0 2 4 0 0" + setting;
                         txDataEnable = TX_COUNT;
                     }
                 }
@@ -801,25 +801,25 @@ namespace ValbeNex
         {
             if (TotalONset == 0)
             {
+                int hoIndex = 0;
+                int roomIndex = 0;
                 int index = 0;
-                int i = 0;
-                int num3 = 0;
-                num3 = (int)((PictureBox)sender).Tag;
-                for (int j = 0; j < num3; j++)
+                index = (int)((PictureBox)sender).Tag;
+                for (int j = 0; j < index; j++)
                 {
-                    if (i < (RoomMax[index] - 1))
+                    if (roomIndex < (RoomMax[hoIndex] - 1))
                     {
-                        i++;
+                        roomIndex++;
                     }
                     else
                     {
-                        index++;
-                        i = 0;
+                        hoIndex++;
+                        roomIndex = 0;
                     }
                 }
                 if (this.serialPort1.IsOpen)
                 {
-                    if (!Lock[index, i])
+                    if (!Lock[hoIndex, roomIndex])
                     {
                         if (pnlSet_type == 1)
                         {
@@ -834,14 +834,14 @@ namespace ValbeNex
                             pnlSet_type = 0;
                         }
                         this.pnlFuncSet.Location = new Point(0xc3, 0);
-                        this.roomPanel[num3].Controls.Add(this.pnlFuncSet);
-                        pnlSet_Index = num3;
+                        this.roomPanel[index].Controls.Add(this.pnlFuncSet);
+                        pnlSet_Index = index;
                         pnlSet_type = 1;
                         this.pnlFuncSet.Show();
                         this.pnlFuncSet.BringToFront();
                         // Preselects the current mode. A label other than these three leaves
                         // FuncIndex as it was.
-                        if (this.funcLabel[num3].Text == "실내")
+                        if (this.funcLabel[index].Text == "실내")
                         {
                             FuncIndex = 2;
                             this.indRoom.BackColor = Color.FromArgb(0xe0, 0x68, 0x20);
@@ -851,7 +851,7 @@ namespace ValbeNex
                             this.indOut.BackColor = Color.White;
                             this.indOut.ForeColor = Color.FromArgb(0x3d, 0x3a, 0x39);
                         }
-                        else if (this.funcLabel[num3].Text == "예약")
+                        else if (this.funcLabel[index].Text == "예약")
                         {
                             FuncIndex = 3;
                             this.indRoom.BackColor = Color.White;
@@ -861,7 +861,7 @@ namespace ValbeNex
                             this.indOut.BackColor = Color.White;
                             this.indOut.ForeColor = Color.FromArgb(0x3d, 0x3a, 0x39);
                         }
-                        else if (this.funcLabel[num3].Text == "외출")
+                        else if (this.funcLabel[index].Text == "외출")
                         {
                             FuncIndex = 5;
                             this.indRoom.BackColor = Color.White;
@@ -1026,50 +1026,50 @@ namespace ValbeNex
         /// </summary>
         private void Func_OK_Click(object sender, EventArgs e)
         {
+            int hoIndex = 0;
+            int roomIndex = 0;
+            int address = 0;
             int index = 0;
-            int i = 0;
-            int num3 = 0;
-            int num4 = 0;
-            string text1 = "";
-            string str2 = "";
-            string str3 = "";
-            num4 = pnlSet_Index;
-            for (int j = 0; j < num4; j++)
+            string addrHigh = "";
+            string addrLow = "";
+            string detail = "";
+            index = pnlSet_Index;
+            for (int j = 0; j < index; j++)
             {
-                if (i < (RoomMax[index] - 1))
+                if (roomIndex < (RoomMax[hoIndex] - 1))
                 {
-                    i++;
+                    roomIndex++;
                 }
                 else
                 {
-                    index++;
-                    i = 0;
+                    hoIndex++;
+                    roomIndex = 0;
                 }
             }
             if (this.serialPort1.IsOpen)
             {
-                num3 = ((ntxAddr[index] - 1) * 0x18) + ((RoomStartNo[index] + i) * 3);
-                text1 = (num3 / 0x100).ToString("X");
-                str2 = (num3 % 0x100).ToString("X");
-                str3 = C1_RxData[(num3 * 2) + 1].ToString("X");
-                C1_txMB06 = (C1number.ToString("X") + " 6 " + text1 + " " + str2 + " " + FuncIndex.ToString() + " ") + str3;
+                address = ((ntxAddr[hoIndex] - 1) * 0x18) + ((RoomStartNo[hoIndex] + roomIndex) * 3);
+                addrHigh = (address / 0x100).ToString("X");
+                addrLow = (address % 0x100).ToString("X");
+                detail = C1_RxData[(address * 2) + 1].ToString("X");
+                C1_txMB06 = (C1number.ToString("X") + " 6 " + addrHigh + " " + addrLow + " " + FuncIndex.ToString() + " ") + detail;
                 if (FuncIndex == 3)
                 {
-                    this.funcLabel[num4].Text = "예약";
-                    this.funcPng[num4].Image = ValbeNex.Properties.Resources.btn_Schedule_On;
-                    this.setTempValue[num4].Text = bk_RoomSetTemp[index, i];
+                    this.funcLabel[index].Text = "예약";
+                    this.funcPng[index].Image = ValbeNex.Properties.Resources.btn_Schedule_On;
+                    this.setTempValue[index].Text = bk_RoomSetTemp[hoIndex, roomIndex];
                 }
                 else if (FuncIndex == 5)
                 {
-                    this.funcLabel[num4].Text = "외출";
-                    this.funcPng[num4].Image = ValbeNex.Properties.Resources.btn_tvoutdoor_on;
-                    this.setTempValue[num4].Text = "8";
+                    this.funcLabel[index].Text = "외출";
+                    this.funcPng[index].Image = ValbeNex.Properties.Resources.btn_tvoutdoor_on;
+                    this.setTempValue[index].Text = "8";
                 }
                 else if (FuncIndex == 2)
                 {
-                    this.funcLabel[num4].Text = "실내";
-                    this.funcPng[num4].Image = ValbeNex.Properties.Resources.btn_Heating_on;
-                    this.setTempValue[num4].Text = bk_RoomSetTemp[index, i];
+                    this.funcLabel[index].Text = "실내";
+                    this.funcPng[index].Image = ValbeNex.Properties.Resources.btn_Heating_on;
+                    this.setTempValue[index].Text = bk_RoomSetTemp[hoIndex, roomIndex];
                 }
                 this.pnlFuncSet.Hide();
                 this.roomPanel[pnlSet_Index].Controls.Remove(this.pnlFuncSet);
@@ -1188,10 +1188,10 @@ namespace ValbeNex
         /// </summary>
         private void Ho_Initial()
         {
-            int num = 0;
-            int num2 = 0;
+            int field = 0;
+            int line = 0;
             int index = 0;
-            int roomDSPmode = 0;
+            int hoTop = 0;
             // Children of an AutoScroll panel are placed relative to the visible area. Scrolling
             // back to 0 first makes the positions set below absolute.
             pnlRoom.HorizontalScroll.Value = 0;
@@ -1199,37 +1199,37 @@ namespace ValbeNex
 
             if (FormReset == 1)
             {
-                num2 = ((GroupButtonSet * 0x65) + 100);
-                string str2 = InRoomName[num2].Trim();
-                HoDSPmaxNo = Convert.ToInt32(str2, 10);
-                num2 = GroupButtonSet * 0x65;
+                line = ((GroupButtonSet * 0x65) + 100);
+                string value = InRoomName[line].Trim();
+                HoDSPmaxNo = Convert.ToInt32(value, 10);
+                line = GroupButtonSet * 0x65;
                 for (int i = 0; i < HoDSPmaxNo; i++)
                 {
-                    num = 0;
+                    field = 0;
                     // Fields past the fourth are ignored. A row with fewer fields leaves the
                     // previous value in that slot of the static array.
-                    foreach (string str in InRoomName[num2].Split(new char[] { ',' }))
+                    foreach (string token in InRoomName[line].Split(new char[] { ',' }))
                     {
-                        str2 = str.Trim();
-                        if (num == 0)
+                        value = token.Trim();
+                        if (field == 0)
                         {
-                            HoName[i] = str2;
+                            HoName[i] = value;
                         }
-                        else if (num == 1)
+                        else if (field == 1)
                         {
-                            ntxAddr[i] = Convert.ToInt32(str2, 10);
+                            ntxAddr[i] = Convert.ToInt32(value, 10);
                         }
-                        else if (num == 2)
+                        else if (field == 2)
                         {
-                            RoomStartNo[i] = Convert.ToInt32(str2, 10);
+                            RoomStartNo[i] = Convert.ToInt32(value, 10);
                         }
-                        else if (num == 3)
+                        else if (field == 3)
                         {
-                            RoomMax[i] = Convert.ToInt32(str2, 10);
+                            RoomMax[i] = Convert.ToInt32(value, 10);
                         }
-                        num++;
+                        field++;
                     }
-                    num2++;
+                    line++;
                 }
                 // Every RoomState slot is cleared, so rxRoomDataChk paints nothing until rooms are
                 // rebuilt below.
@@ -1442,14 +1442,14 @@ namespace ValbeNex
                 C1_RxData[k] = 0;
             }
             
-            int i1 = 0;
+            int maxRooms = 0;
             {
-                // i1 is the largest RoomMax seen so far. In the side-by-side layout it sets the
+                // maxRooms is the largest RoomMax seen so far. In the side-by-side layout it sets the
                 // row width.
                 for (int i2 = 0; i2 < HoDSPmaxNo; i2++)
                 {
-                    if (i1 < RoomMax[i2])
-                        i1 = RoomMax[i2];
+                    if (maxRooms < RoomMax[i2])
+                        maxRooms = RoomMax[i2];
 
 
 
@@ -1470,12 +1470,12 @@ namespace ValbeNex
                             HoPanel[i2].Location = new Point(5, 5);
                         }
                         else
-                            HoPanel[i2].Location = new Point(5, roomDSPmode);
+                            HoPanel[i2].Location = new Point(5, hoTop);
 
                         HoPanel[i2].Size = new Size(1135, 70 * RoomMax[i2]);
                         // This is the y position of the next Ho panel. Example: RoomMax 3 then 2
                         // puts the panels at y 5 and 210.
-                        roomDSPmode = roomDSPmode + 70 * RoomMax[i2];
+                        hoTop = hoTop + 70 * RoomMax[i2];
                     }
                     else
                     {
@@ -1483,12 +1483,12 @@ namespace ValbeNex
 
                         // HoEnd is a 5×5 transparent button. Moving it past the widest row
                         // stretches pnlRoom's horizontal scroll range.
-                        if (i1 > 1)
-                            HoEnd.Location = new Point(135 + (1000 * (i1 + 1)), 5);
+                        if (maxRooms > 1)
+                            HoEnd.Location = new Point(135 + (1000 * (maxRooms + 1)), 5);
                         else
                             HoEnd.Location = new Point(100, 0);
 
-                        HoPanel[i2].Size = new Size((135 + (1000 * i1)), 65);
+                        HoPanel[i2].Size = new Size((135 + (1000 * maxRooms)), 65);
                     }
                     
                     HoPanel[i2].Tag = i2;
@@ -2678,13 +2678,13 @@ namespace ValbeNex
             int i = 0;
             int j = 0;
             int k = 0;
-            int num3 = 0;
-            string txM0 = "";
-            string txM1 = "";
-            string txM2 = "";
-            string txM3 = "";
-            num3 = pnlSet_Index;
-            for (int m = 0; m < num3; m++)
+            int index = 0;
+            string tempHigh = "";
+            string tempLow = "";
+            string addrHigh = "";
+            string addrLow = "";
+            index = pnlSet_Index;
+            for (int m = 0; m < index; m++)
             {
                 if (k < (RoomMax[j] - 1))
                 {
@@ -2704,18 +2704,18 @@ namespace ValbeNex
                     i = ((ntxAddr[j] - 1) * 24) + ((RoomStartNo[j] + k) * 3);
                     // Adding 2 selects the room's third register, which holds its set temperature.
                     i = i + 2;
-                    txM2 = (i / 256).ToString("X");
-                    txM3 = (i % 256).ToString("X");
+                    addrHigh = (i / 256).ToString("X");
+                    addrLow = (i % 256).ToString("X");
                     // Whole degrees 5 to 45 are sent in tenths. Example: 23 becomes 230, sent as
                     // "0" "E6".
                     i = Convert.ToInt32(setC.Text.Trim(), 10);
                     if ((i >= 5) && (i <= 45))
                     {
-                        setTempValue[num3].Text = i.ToString();
+                        setTempValue[index].Text = i.ToString();
                         i *= 10;
-                        txM0 = (i / 256).ToString("X");
-                        txM1 = (i % 256).ToString("X");
-                        C1_txMB06 = C1number.ToString("X") + " 6 " + txM2 + " " + txM3 + " " + txM0 + " " + txM1;
+                        tempHigh = (i / 256).ToString("X");
+                        tempLow = (i % 256).ToString("X");
+                        C1_txMB06 = C1number.ToString("X") + " 6 " + addrHigh + " " + addrLow + " " + tempHigh + " " + tempLow;
                         txDataEnable = TX_COUNT;
                         pnlTempSet.Hide();
                         roomPanel[pnlSet_Index].Controls.Remove(pnlTempSet);
@@ -2806,7 +2806,7 @@ namespace ValbeNex
         private void pnlRoom_Scroll(object sender, ScrollEventArgs e)
         {
             int roomMax = 0;
-            int pnlRoomHoriSize = 0;
+            int column = 0;
             ComStep = 0;
             txSizeIndex = ScrollPosMin;
             ScrollPosMax = ScrollPosMin + 4;
@@ -2823,14 +2823,14 @@ namespace ValbeNex
                 if (roomMax < 1)
                     roomMax = 1;
 
-                pnlRoomHoriSize = (this.pnlRoom.HorizontalScroll.Value + 500) / 1000;
-                if (pnlRoomHoriSize > roomMax - 1)
-                    pnlRoomHoriSize = roomMax - 1;
+                column = (this.pnlRoom.HorizontalScroll.Value + 500) / 1000;
+                if (column > roomMax - 1)
+                    column = roomMax - 1;
 
                 for (int i = 0; i < HoButton.Count; i++)
                 {
-                    HoButton[i].Location = new Point(pnlRoomHoriSize * 1000 + 5, 5);
-                    this.pnlRoom.HorizontalScroll.Value = pnlRoomHoriSize * 1000;
+                    HoButton[i].Location = new Point(column * 1000 + 5, 5);
+                    this.pnlRoom.HorizontalScroll.Value = column * 1000;
                 }
             }
             gTotalControl.Location = new Point(39, 22);
@@ -2844,8 +2844,8 @@ namespace ValbeNex
         private void rxRoomDataChk()
         {
             int i, j, k, l;
-            byte txData0, txData1;
-            string stxData;
+            byte mode, flags;
+            string text;
 
             // The poll window is computed the same way as in timer300ms_Tick, so the repainted Ho
             // entries match the blocks being polled.
@@ -2853,18 +2853,18 @@ namespace ValbeNex
             {
                 if (RoomDSPmode == 0)
                 {
-                    int roomDSPmode = 0;
-                    int hoDSPTemp=0;
+                    int rows = 0;
+                    int firstHo=0;
                     for (int a = pnlRoom.VerticalScroll.Value / 70, b = 0; b <= a; b++)
                     {
-                        roomDSPmode = roomDSPmode + RoomMax[b];
-                        if (roomDSPmode >= a)
+                        rows = rows + RoomMax[b];
+                        if (rows >= a)
                         {
-                            hoDSPTemp = b;
+                            firstHo = b;
                             b = a + 1;
                         }
                     }
-                    ScrollPosMin = (ntxAddr[hoDSPTemp] - 1) / 4;
+                    ScrollPosMin = (ntxAddr[firstHo] - 1) / 4;
                 }
                 else
                     ScrollPosMin = (ntxAddr[pnlRoom.VerticalScroll.Value / 70] - 1) / 4;
@@ -2891,82 +2891,82 @@ namespace ValbeNex
                     // have nothing to paint.
                     if (RoomState[m, n])
                     {
-                        int num5 = ntxAddr[m] - 1;
+                        int controller = ntxAddr[m] - 1;
                         i = RoomStartNo[m] + n;
                         // The byte offset is ((ntxAddr - 1) * 24 + room * 3) * 2. Example: ntxAddr
                         // 2, room 3 gives (24 + 9) * 2 = 66.
-                        j = (num5 * 0x30) + (i * 6);
-                        txData0 = C1_RxData[j];
-                        txData1 = C1_RxData[j + 1];
-                        if (txData0 == 0)
+                        j = (controller * 0x30) + (i * 6);
+                        mode = C1_RxData[j];
+                        flags = C1_RxData[j + 1];
+                        if (mode == 0)
                         {
-                            stxData = "OFF";
+                            text = "OFF";
                         }
                         else
                         {
-                            stxData = "ON";
+                            text = "ON";
                         }
-                        DataDispay(m, n, 1, stxData);
-                        // A mode value not listed leaves stxData as "ON" or "OFF", which
+                        DataDispay(m, n, 1, text);
+                        // A mode value not listed leaves text as "ON" or "OFF", which
                         // DataDispay ignores for item 2.
-                        if (txData0 == 2)
+                        if (mode == 2)
                         {
-                            stxData = "실내";
+                            text = "실내";
                         }
-                        else if (txData0 == 3)
+                        else if (mode == 3)
                         {
-                            stxData = "예약_ON";
+                            text = "예약_ON";
                         }
-                        else if (txData0 == 4)
+                        else if (mode == 4)
                         {
-                            stxData = "예약_OFF";
+                            text = "예약_OFF";
                         }
-                        else if (txData0 == 5)
+                        else if (mode == 5)
                         {
-                            stxData = "외출";
+                            text = "외출";
                         }
-                        else if (txData0 == 6)
+                        else if (mode == 6)
                         {
-                            stxData = "목욕";
+                            text = "목욕";
                         }
-                        DataDispay(m, n, 2, stxData);
-                        if ((txData1 & 2) > 0)
+                        DataDispay(m, n, 2, text);
+                        if ((flags & 2) > 0)
                         {
-                            stxData = "가동";
-                        }
-                        else
-                        {
-                            stxData = "정지";
-                        }
-                        DataDispay(m, n, 3, stxData);
-                        if ((txData1 & 0x80) > 0)
-                        {
-                            stxData = "잠금ON";
+                            text = "가동";
                         }
                         else
                         {
-                            stxData = "잠금OFF";
+                            text = "정지";
                         }
-                        DataDispay(m, n, 4, stxData);
-                        j = (((num5 * 0x30) + (i * 6)) + 2);
+                        DataDispay(m, n, 3, text);
+                        if ((flags & 0x80) > 0)
+                        {
+                            text = "잠금ON";
+                        }
+                        else
+                        {
+                            text = "잠금OFF";
+                        }
+                        DataDispay(m, n, 4, text);
+                        j = (((controller * 0x30) + (i * 6)) + 2);
                         // Whole degrees come from integer division: 0x00E6 = 230 shows 23. A raw
                         // value below 10 shows "--".
                         k = ((C1_RxData[j] * 0x100) + C1_RxData[j + 1]) / 10;
                         if (k > 0)
                         {
-                            stxData = k.ToString();
-                            DataDispay(m, n, 5, stxData);
+                            text = k.ToString();
+                            DataDispay(m, n, 5, text);
                         }
                         else
                         {
                             DataDispay(m, n, 5, "--");
                         }
-                        j = (((num5 * 0x30) + (i * 6)) + 4);
+                        j = (((controller * 0x30) + (i * 6)) + 4);
                         k = ((C1_RxData[j] * 0x100) + C1_RxData[j + 1]) / 10;
                         if (k > 0)
                         {
-                            stxData = k.ToString();
-                            DataDispay(m, n, 6, stxData);
+                            text = k.ToString();
+                            DataDispay(m, n, 6, text);
                         }
                         else
                         {
@@ -3102,7 +3102,7 @@ namespace ValbeNex
             {
                 int iRecSize = this.serialPort1.BytesToRead;
                 string strRxData = "";
-                string strResult = "";
+                string frame = "";
                 string RxcrcResult = "";
 
 
@@ -3112,9 +3112,9 @@ namespace ValbeNex
                     byte[] buffer = new byte[iRecSize];
 
                     this.serialPort1.Read(buffer, 0, iRecSize);
-                    foreach (byte num in buffer)
+                    foreach (byte value in buffer)
                     {
-                        strRxData = strRxData + num.ToString("X2") + " ";
+                        strRxData = strRxData + value.ToString("X2") + " ";
                     }
                 }
 
@@ -3129,15 +3129,15 @@ namespace ValbeNex
                     if (rxSumSize >= 0xc5)
                     {
                         int index = 0;
-                        string[] strArray = strTotalRxData.Split(new char[] { ' ' });
+                        string[] tokens = strTotalRxData.Split(new char[] { ' ' });
                         // Only UartRxData[0] (the unit number) and UartRxData[2] (the byte
                         // count) are used below. index stops advancing at 3, so later tokens
                         // keep landing in slot 3.
-                        foreach (string str4 in strArray)
+                        foreach (string token in tokens)
                         {
-                            if ("" != str4)
+                            if ("" != token)
                             {
-                                UartRxData[index] = Convert.ToByte(str4, 16);
+                                UartRxData[index] = Convert.ToByte(token, 16);
                             }
                             if (index < 3)
                             {
@@ -3149,41 +3149,41 @@ namespace ValbeNex
                         // applied.
                         if ((rxSumSize >= (UartRxData[2] + 5)) && (UartRxData[0] == (GroupButtonSet + 1)))
                         {
-                            // num4 is the frame length in characters, at three per byte. Example:
+                            // frameLength counts characters, at three per byte. Example:
                             // byte count 0xC0 gives (192 + 5) * 3 = 591. The two CRC bytes start
                             // at characters 585 and 588, and everything before 585 is fed to
                             // Crc16.
-                            int num4 = ((UartRxData[2] + 5) * 3);
-                            strResult = strTotalRxData.Remove(num4 - 6);
-                            string str = Crc16.ComputeCrc(strResult);
-                            string str5 = strTotalRxData.Substring(num4 - 6, 2);
-                            string str6 = strTotalRxData.Substring(num4 - 3, 2);
+                            int frameLength = ((UartRxData[2] + 5) * 3);
+                            frame = strTotalRxData.Remove(frameLength - 6);
+                            string crc = Crc16.ComputeCrc(frame);
+                            string crcLow = strTotalRxData.Substring(frameLength - 6, 2);
+                            string crcHigh = strTotalRxData.Substring(frameLength - 3, 2);
                             // Both received CRC bytes are re-rendered with "X", which drops
                             // leading zeros, and joined by one space so they compare as text with
                             // the Crc16.ComputeCrc result.
-                            RxcrcResult = Convert.ToInt32(str5, 0x10).ToString("X") + " " + Convert.ToInt32(str6, 0x10).ToString("X");
+                            RxcrcResult = Convert.ToInt32(crcLow, 0x10).ToString("X") + " " + Convert.ToInt32(crcHigh, 0x10).ToString("X");
                             // Replies are copied into C1_RxData only while no write is being
                             // repeated (txDataEnable == 0).
-                            if ((str == RxcrcResult) && (txDataEnable == 0))
+                            if ((crc == RxcrcResult) && (txDataEnable == 0))
                             {
-                                int num6 = 0;
-                                int num7 = 0;
-                                // num7 counts non-empty tokens: 0 is the unit, 1 the function, 2
-                                // the byte count and 3 to 0xC2 the 192 data bytes. The first CRC
+                                int byteCount = 0;
+                                int tokenIndex = 0;
+                                // tokenIndex counts non-empty tokens: 0 is the unit, 1 the function,
+                                // 2 the byte count and 3 to 0xC2 the 192 data bytes. The first CRC
                                 // token lands in the last branch and clears the accumulator.
-                                foreach (string str7 in strArray)
+                                foreach (string token in tokens)
                                 {
-                                    if ((str7 != null) && ("" != str7))
+                                    if ((token != null) && ("" != token))
                                     {
-                                        if (num7 == 0)
+                                        if (tokenIndex == 0)
                                         {
                                             // The unit number, already checked through UartRxData[0].
                                         }
-                                        else if (num7 == 2)
+                                        else if (tokenIndex == 2)
                                         {
-                                            num6 = Convert.ToInt32(str7, 0x10);
+                                            byteCount = Convert.ToInt32(token, 0x10);
                                         }
-                                        else if ((num7 >= 3) && (num7 < 0xc3))
+                                        else if ((tokenIndex >= 3) && (tokenIndex < 0xc3))
                                         {
                                             // The reply does not carry its start address, so the
                                             // block is recovered from the byte count. Block k is
@@ -3192,108 +3192,108 @@ namespace ValbeNex
                                             // 0xC0]. Example: byte count 0xC4 is block 2 and is
                                             // stored from 0x180. Only the first 192 bytes of any
                                             // reply are kept.
-                                            if (num6 <= 0xc0)
+                                            if (byteCount <= 0xc0)
                                             {
-                                                C1_RxData[num7 - 3] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[tokenIndex - 3] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xc2)
+                                            else if (byteCount <= 0xc2)
                                             {
-                                                C1_RxData[0xc0 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0xc0 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xc4)
+                                            else if (byteCount <= 0xc4)
                                             {
-                                                C1_RxData[0x180 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x180 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xc6)
+                                            else if (byteCount <= 0xc6)
                                             {
-                                                C1_RxData[0x240 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x240 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 200)
+                                            else if (byteCount <= 200)
                                             {
-                                                C1_RxData[0x300 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x300 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xca)
+                                            else if (byteCount <= 0xca)
                                             {
-                                                C1_RxData[960 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[960 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xcc)
+                                            else if (byteCount <= 0xcc)
                                             {
-                                                C1_RxData[0x480 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x480 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xce)
+                                            else if (byteCount <= 0xce)
                                             {
-                                                C1_RxData[0x540 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x540 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xd0)
+                                            else if (byteCount <= 0xd0)
                                             {
-                                                C1_RxData[0x600 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x600 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 210)
+                                            else if (byteCount <= 210)
                                             {
-                                                C1_RxData[0x6c0 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x6c0 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xd4)
+                                            else if (byteCount <= 0xd4)
                                             {
-                                                C1_RxData[0x780 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x780 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xd6)
+                                            else if (byteCount <= 0xd6)
                                             {
-                                                C1_RxData[0x840 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x840 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xd8)
+                                            else if (byteCount <= 0xd8)
                                             {
-                                                C1_RxData[0x900 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x900 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xda)
+                                            else if (byteCount <= 0xda)
                                             {
-                                                C1_RxData[0x9c0 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x9c0 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 220)
+                                            else if (byteCount <= 220)
                                             {
-                                                C1_RxData[0xa80 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0xa80 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xde)
+                                            else if (byteCount <= 0xde)
                                             {
-                                                C1_RxData[0xb40 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0xb40 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xe0)
+                                            else if (byteCount <= 0xe0)
                                             {
-                                                C1_RxData[0xc00 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0xc00 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xe2)
+                                            else if (byteCount <= 0xe2)
                                             {
-                                                C1_RxData[0xcc0 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0xcc0 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xe4)
+                                            else if (byteCount <= 0xe4)
                                             {
-                                                C1_RxData[0xd80 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0xd80 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 230)
+                                            else if (byteCount <= 230)
                                             {
-                                                C1_RxData[0xe40 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0xe40 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xe8)
+                                            else if (byteCount <= 0xe8)
                                             {
-                                                C1_RxData[0xf00 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0xf00 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xea)
+                                            else if (byteCount <= 0xea)
                                             {
-                                                C1_RxData[0xfc0 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0xfc0 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xec)
+                                            else if (byteCount <= 0xec)
                                             {
-                                                C1_RxData[0x1080 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x1080 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 0xee)
+                                            else if (byteCount <= 0xee)
                                             {
-                                                C1_RxData[0x1140 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x1140 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
-                                            else if (num6 <= 240)
+                                            else if (byteCount <= 240)
                                             {
                                                 // 240 (0xF0) is block 24, stored at 0x1200 to
                                                 // 0x12BF, which still fits in the 5000-byte
                                                 // C1_RxData.
-                                                C1_RxData[0x1200 + (num7 - 3)] = Convert.ToByte(str7, 0x10);
+                                                C1_RxData[0x1200 + (tokenIndex - 3)] = Convert.ToByte(token, 0x10);
                                             }
                                         }
                                         else
@@ -3301,7 +3301,7 @@ namespace ValbeNex
                                             rxSumSize = 0;
                                             strTotalRxData = "";
                                         }
-                                        num7++;
+                                        tokenIndex++;
                                     }
                                 }
                             }
@@ -3337,7 +3337,7 @@ namespace ValbeNex
             }
             else
             {
-                string str5 = "";
+                string frame = "";
                 // The port has closed without btnClose while the combo is still green. This marks
                 // it closed and schedules a grid rebuild, which also clears old readings.
                 if (!serialPort1.IsOpen && cboPort.BackColor == Color.GreenYellow)
@@ -3371,18 +3371,18 @@ namespace ValbeNex
                             // In the stacked layout each room row is 70 px, so a is the first
                             // visible row. The loop adds up RoomMax until the rows reach a and
                             // takes that Ho.
-                            int roomDSPmode = 0;
-                            int hoDSPTemp = 0;
+                            int rows = 0;
+                            int firstHo = 0;
                             for (int a = pnlRoom.VerticalScroll.Value / 70, b = 0; b <= a; b++)
                             {
-                                roomDSPmode = roomDSPmode + RoomMax[b];
-                                if (roomDSPmode >= a)
+                                rows = rows + RoomMax[b];
+                                if (rows >= a)
                                 {
-                                    hoDSPTemp = b;
+                                    firstHo = b;
                                     b = a + 1;
                                 }
                             }
-                            ScrollPosMin = (ntxAddr[hoDSPTemp] - 1) / 4;
+                            ScrollPosMin = (ntxAddr[firstHo] - 1) / 4;
                         }
                         else
                         {
@@ -3414,30 +3414,30 @@ namespace ValbeNex
                     // happens meanwhile.
                     if (txDataEnable > 0)
                     {
-                        str5 = C1_txMB06 + " " + Crc16.ComputeCrc(C1_txMB06);
+                        frame = C1_txMB06 + " " + Crc16.ComputeCrc(C1_txMB06);
                         txDataEnable--;
                     }
                     else
                     {
-                        string str4 = "";
-                        string str5_ = "";
-                        string str6 = "";
+                        string addrHigh = "";
+                        string addrLow = "";
+                        string quantity = "";
                         if (HoDSPmaxNo > 16)
                         {
                             if (RoomDSPmode == 0)
                             {
-                                int roomDSPmode = 0;
-                                int hoDSPTemp = 0;
+                                int rows = 0;
+                                int firstHo = 0;
                                 for (int a = pnlRoom.VerticalScroll.Value / 70, b = 0; b <= a; b++)
                                 {
-                                    roomDSPmode = roomDSPmode + RoomMax[b];
-                                    if (roomDSPmode >= a)
+                                    rows = rows + RoomMax[b];
+                                    if (rows >= a)
                                     {
-                                        hoDSPTemp = b;
+                                        firstHo = b;
                                         b = a + 1;
                                     }
                                 }
-                                ScrollPosMin = (ntxAddr[hoDSPTemp] - 1) / 4;
+                                ScrollPosMin = (ntxAddr[firstHo] - 1) / 4;
                             }
                             else
                                 ScrollPosMin = (ntxAddr[pnlRoom.VerticalScroll.Value / 70] - 1) / 4;
@@ -3478,7 +3478,7 @@ namespace ValbeNex
                             // reply so serialPort1_DataReceived can tell which block it is.
                             // Example: k = 1 reads 0x61 registers from 0x0060.
                             startAddr = txSizeIndex * 0x60;
-                            str6 = (0x60 + txSizeIndex).ToString("X");
+                            quantity = (0x60 + txSizeIndex).ToString("X");
                             txSizeIndex++;
                         }
                         else
@@ -3491,15 +3491,15 @@ namespace ValbeNex
                                 txSizeIndex1 = 0;
                             }
                             startAddr = txSizeIndex1 * 0x60;
-                            str6 = (0x60 + txSizeIndex1).ToString("X");
+                            quantity = (0x60 + txSizeIndex1).ToString("X");
                             txSizeIndex1++;
                         }
-                        str4 = (startAddr / 0x100).ToString("X");
-                        str5_ = (startAddr % 0x100).ToString("X");
+                        addrHigh = (startAddr / 0x100).ToString("X");
+                        addrLow = (startAddr % 0x100).ToString("X");
                         // This is a function 3 request: unit, 3, start address high and low,
                         // quantity high (always 0) and low, all as hex tokens.
-                        C1_txMB03 = C1number.ToString("X") + " 3 " + str4 + " " + str5_ + " 0 " + str6;
-                        str5 = C1_txMB03 + " " + Crc16.ComputeCrc(C1_txMB03);
+                        C1_txMB03 = C1number.ToString("X") + " 3 " + addrHigh + " " + addrLow + " 0 " + quantity;
+                        frame = C1_txMB03 + " " + Crc16.ComputeCrc(C1_txMB03);
                     }
 
 
@@ -3511,18 +3511,18 @@ namespace ValbeNex
                     // Frames are at most 200 bytes. Tokens longer than two hex digits are skipped
                     // rather than sent.
                     byte[] sendBuffer = new byte[200];
-                    int num4 = 0;
-                    foreach (string str8 in str5.Split(new char[] { ' ' }))
+                    int length = 0;
+                    foreach (string token in frame.Split(new char[] { ' ' }))
                     {
-                        if ((str8 != null) && ("" != str8))
+                        if ((token != null) && ("" != token))
                         {
-                            if (str8.Length <= 2)
+                            if (token.Length <= 2)
                             {
-                                sendBuffer[num4++] = Convert.ToByte(str8, 0x10);
+                                sendBuffer[length++] = Convert.ToByte(token, 0x10);
                             }
                         }
                     }
-                    this.serialPort1.Write(sendBuffer, 0, num4);
+                    this.serialPort1.Write(sendBuffer, 0, length);
                 }
                 else
                 {
@@ -3533,18 +3533,18 @@ namespace ValbeNex
                     {
                         if (RoomDSPmode == 0)
                         {
-                            int roomDSPmode = 0;
-                            int hoDSPTemp = 0;
+                            int rows = 0;
+                            int firstHo = 0;
                             for (int a = pnlRoom.VerticalScroll.Value / 70, b = 0; b <= a; b++)
                             {
-                                roomDSPmode = roomDSPmode + RoomMax[b];
-                                if (roomDSPmode >= a)
+                                rows = rows + RoomMax[b];
+                                if (rows >= a)
                                 {
-                                    hoDSPTemp = b;
+                                    firstHo = b;
                                     b = a + 1;
                                 }
                             }
-                            ScrollPosMin = (ntxAddr[hoDSPTemp] - 1) / 4;
+                            ScrollPosMin = (ntxAddr[firstHo] - 1) / 4;
                         }
                         else
                             ScrollPosMin = (ntxAddr[pnlRoom.VerticalScroll.Value / 70] - 1) / 4;
