@@ -27,7 +27,7 @@ namespace ValbeNex
             this.GroupSetBox = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.GroupMax = new System.Windows.Forms.TextBox();
-            this.GoupView = new NewRowGridView();
+            this.GroupView = new NewRowGridView();
             this.RoomBox = new System.Windows.Forms.GroupBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -37,7 +37,7 @@ namespace ValbeNex
             this.label4 = new System.Windows.Forms.Label();
             this.RoomDown = new System.Windows.Forms.CheckBox();
             this.GroupSetBox.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.GoupView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GroupView)).BeginInit();
             this.RoomBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.RoomView)).BeginInit();
             this.SuspendLayout();
@@ -46,7 +46,7 @@ namespace ValbeNex
             // 
             this.GroupSetBox.Controls.Add(this.label1);
             this.GroupSetBox.Controls.Add(this.GroupMax);
-            this.GroupSetBox.Controls.Add(this.GoupView);
+            this.GroupSetBox.Controls.Add(this.GroupView);
             this.GroupSetBox.Font = new System.Drawing.Font("나눔고딕", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             this.GroupSetBox.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(61)))), ((int)(((byte)(58)))), ((int)(((byte)(57)))));
             this.GroupSetBox.Location = new System.Drawing.Point(18, 44);
@@ -77,7 +77,7 @@ namespace ValbeNex
             this.GroupMax.TabIndex = 2;
             this.GroupMax.TextChanged += new System.EventHandler(this.GroupMax_TextChanged);
             // 
-            // GoupView
+            // GroupView
             // 
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
@@ -86,8 +86,8 @@ namespace ValbeNex
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.GoupView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.GoupView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.GroupView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.GroupView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("나눔고딕", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
@@ -95,15 +95,15 @@ namespace ValbeNex
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.GoupView.DefaultCellStyle = dataGridViewCellStyle2;
-            this.GoupView.Location = new System.Drawing.Point(22, 95);
-            this.GoupView.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.GoupView.Name = "GoupView";
-            this.GoupView.RowHeadersWidth = 51;
-            this.GoupView.RowTemplate.Height = 27;
-            this.GoupView.Size = new System.Drawing.Size(236, 404);
-            this.GoupView.TabIndex = 0;
-            this.GoupView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.GoupView_CellContentClick);
+            this.GroupView.DefaultCellStyle = dataGridViewCellStyle2;
+            this.GroupView.Location = new System.Drawing.Point(22, 95);
+            this.GroupView.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.GroupView.Name = "GroupView";
+            this.GroupView.RowHeadersWidth = 51;
+            this.GroupView.RowTemplate.Height = 27;
+            this.GroupView.Size = new System.Drawing.Size(236, 404);
+            this.GroupView.TabIndex = 0;
+            this.GroupView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.GroupView_CellEndEdit);
             // 
             // RoomBox
             // 
@@ -188,7 +188,7 @@ namespace ValbeNex
             this.RoomView.RowTemplate.Height = 27;
             this.RoomView.Size = new System.Drawing.Size(509, 404);
             this.RoomView.TabIndex = 0;
-            this.RoomView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.RoomView_CellContentClick);
+            this.RoomView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.RoomView_CellEndEdit);
             // 
             // label4
             // 
@@ -231,7 +231,7 @@ namespace ValbeNex
             this.Load += new System.EventHandler(this.InstallSet_Load);
             this.GroupSetBox.ResumeLayout(false);
             this.GroupSetBox.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.GoupView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GroupView)).EndInit();
             this.RoomBox.ResumeLayout(false);
             this.RoomBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.RoomView)).EndInit();
@@ -241,7 +241,7 @@ namespace ValbeNex
         }
 
         private GroupBox GroupSetBox;
-        private DataGridView GoupView;
+        private DataGridView GroupView;
         private GroupBox RoomBox;
         private DataGridView RoomView;
         private Label label1;

@@ -73,16 +73,16 @@ namespace ValbeNex
             }
 
             GroupSet.Tables.Add(groupTable);
-            GoupView.DataSource = GroupSet.Tables["GroupName"];
+            GroupView.DataSource = GroupSet.Tables["GroupName"];
 
             // Headers are numbered from 0, so a row's header equals its index in ConfigGroupName.
-            foreach (DataGridViewRow r in GoupView.Rows)
+            foreach (DataGridViewRow r in GroupView.Rows)
             {
                 DataGridViewRowHeaderCell headerCell = r.HeaderCell;
                 GrpName_i = r.Index;
                 headerCell.Value = GrpName_i.ToString();
             }
-            GoupView.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
+            GroupView.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
 
             FileStream fs_room = new FileStream(Application.StartupPath + "\\Set1RoomName.dll", FileMode.Open, FileAccess.Read);
             StreamReader sr_room = new StreamReader(fs_room);
@@ -202,13 +202,13 @@ namespace ValbeNex
                     groupList.Items.Insert(GrpName_i, ConfigGroupName[GrpName_i].ToString());
                 }
                 groupList.Text = ConfigGroupName[0];
-                GoupView.DataSource = GroupSet.Tables["GroupName"];
+                GroupView.DataSource = GroupSet.Tables["GroupName"];
 
-                foreach (DataGridViewRow r in GoupView.Rows)
+                foreach (DataGridViewRow r in GroupView.Rows)
                 {
                     r.HeaderCell.Value = r.Index.ToString();
                 }
-                GoupView.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
+                GroupView.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
             }
         }
 
@@ -349,10 +349,10 @@ namespace ValbeNex
         }
                 
         /// <summary>
-        /// This is wired to CellEndEdit. Grid row i maps directly to ConfigGroupName[i], and only
-        /// names that differ are copied back before the whole file is rewritten.
+        /// Grid row i maps directly to ConfigGroupName[i], and only names that differ are copied
+        /// back before the whole file is rewritten.
         /// </summary>
-        private void GoupView_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void GroupView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             int GrpName_i, GrpMax;
             long su = 0;
@@ -408,10 +408,10 @@ namespace ValbeNex
         }
 
         /// <summary>
-        /// This is wired to CellEndEdit. It validates every row of the current group and rebuilds
-        /// each as "name,device,start,count", then rewrites the room file only if all rows passed.
+        /// Validates every row of the current group and rebuilds each as "name,device,start,count",
+        /// then rewrites the room file only if all rows passed.
         /// </summary>
-        private void RoomView_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void RoomView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             int RomMax;
             int select, room_cfg, room_start, room_cnt, room_check;

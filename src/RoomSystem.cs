@@ -46,7 +46,7 @@ namespace ValbeNex
         private Button btnClose;
         private Button btnOpen;
         private Button btnGroupControl;
-        private Label TilteContents;
+        private Label TitleContents;
         private Button btnTotalControl;
         private ComboBox cboPort;
         private Panel TotalControl;
@@ -1892,7 +1892,7 @@ namespace ValbeNex
             this.panel6 = new System.Windows.Forms.Panel();
             this.btnT_LockSet = new System.Windows.Forms.Button();
             this.boxT_LockSet = new System.Windows.Forms.ListBox();
-            this.TilteContents = new System.Windows.Forms.Label();
+            this.TitleContents = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.label17 = new System.Windows.Forms.Label();
@@ -2144,7 +2144,7 @@ namespace ValbeNex
             // TotalControl
             // 
             this.TotalControl.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(237)))), ((int)(((byte)(238)))));
-            this.TotalControl.Controls.Add(this.TilteContents);
+            this.TotalControl.Controls.Add(this.TitleContents);
             this.TotalControl.Controls.Add(this.label2);
             this.TotalControl.Controls.Add(this.label1);
             this.TotalControl.Controls.Add(this.label17);
@@ -2201,16 +2201,16 @@ namespace ValbeNex
             this.boxT_LockSet.Size = new System.Drawing.Size(101, 42);
             this.boxT_LockSet.TabIndex = 2;
             // 
-            // TilteContents
+            // TitleContents
             // 
-            this.TilteContents.AutoSize = true;
-            this.TilteContents.BackColor = System.Drawing.Color.Transparent;
-            this.TilteContents.Font = new System.Drawing.Font("나눔고딕 ExtraBold", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.TilteContents.Location = new System.Drawing.Point(28, 29);
-            this.TilteContents.Name = "TilteContents";
-            this.TilteContents.Size = new System.Drawing.Size(256, 23);
-            this.TilteContents.TabIndex = 13;
-            this.TilteContents.Text = "전체가 동일하게 적용됩니다.";
+            this.TitleContents.AutoSize = true;
+            this.TitleContents.BackColor = System.Drawing.Color.Transparent;
+            this.TitleContents.Font = new System.Drawing.Font("나눔고딕 ExtraBold", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.TitleContents.Location = new System.Drawing.Point(28, 29);
+            this.TitleContents.Name = "TitleContents";
+            this.TitleContents.Size = new System.Drawing.Size(256, 23);
+            this.TitleContents.TabIndex = 13;
+            this.TitleContents.Text = "전체가 동일하게 적용됩니다.";
             // 
             // label2
             // 
@@ -2906,9 +2906,9 @@ namespace ValbeNex
                         {
                             text = "ON";
                         }
-                        DataDispay(m, n, 1, text);
+                        DataDisplay(m, n, 1, text);
                         // A mode value not listed leaves text as "ON" or "OFF", which
-                        // DataDispay ignores for item 2.
+                        // DataDisplay ignores for item 2.
                         if (mode == 2)
                         {
                             text = "실내";
@@ -2929,7 +2929,7 @@ namespace ValbeNex
                         {
                             text = "목욕";
                         }
-                        DataDispay(m, n, 2, text);
+                        DataDisplay(m, n, 2, text);
                         if ((flags & 2) > 0)
                         {
                             text = "가동";
@@ -2938,7 +2938,7 @@ namespace ValbeNex
                         {
                             text = "정지";
                         }
-                        DataDispay(m, n, 3, text);
+                        DataDisplay(m, n, 3, text);
                         if ((flags & 0x80) > 0)
                         {
                             text = "잠금ON";
@@ -2947,7 +2947,7 @@ namespace ValbeNex
                         {
                             text = "잠금OFF";
                         }
-                        DataDispay(m, n, 4, text);
+                        DataDisplay(m, n, 4, text);
                         j = (((controller * 0x30) + (i * 6)) + 2);
                         // Whole degrees come from integer division: 0x00E6 = 230 shows 23. A raw
                         // value below 10 shows "--".
@@ -2955,22 +2955,22 @@ namespace ValbeNex
                         if (k > 0)
                         {
                             text = k.ToString();
-                            DataDispay(m, n, 5, text);
+                            DataDisplay(m, n, 5, text);
                         }
                         else
                         {
-                            DataDispay(m, n, 5, "--");
+                            DataDisplay(m, n, 5, "--");
                         }
                         j = (((controller * 0x30) + (i * 6)) + 4);
                         k = ((C1_RxData[j] * 0x100) + C1_RxData[j + 1]) / 10;
                         if (k > 0)
                         {
                             text = k.ToString();
-                            DataDispay(m, n, 6, text);
+                            DataDisplay(m, n, 6, text);
                         }
                         else
                         {
-                            DataDispay(m, n, 6, "--");
+                            DataDisplay(m, n, 6, "--");
                         }
                     }
                 }
@@ -2982,7 +2982,7 @@ namespace ValbeNex
         /// temperature, 6 set temperature. The control index is the flat room index, which is the
         /// sum of RoomMax over earlier Ho entries plus inRoomNo.
         /// </summary>
-        private void DataDispay(int inHoNo, int inRoomNo, int inDataNo, string inDataValue)
+        private void DataDisplay(int inHoNo, int inRoomNo, int inDataNo, string inDataValue)
         {
             int index = 0;
             for (int i = 0; i < inHoNo; i++)

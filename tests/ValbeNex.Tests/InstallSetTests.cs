@@ -60,7 +60,7 @@ namespace ValbeNex.Tests
                 InstallSet settings = Ui.Open<InstallSet>();
                 Assert.NotNull(settings);
                 Assert.Null(Ui.Open<InstallPassWord>());
-                Assert.Equal("1동", Ui.Get<DataGridView>(settings, "GoupView").Rows[0].Cells[0].Value);
+                Assert.Equal("1동", Ui.Get<DataGridView>(settings, "GroupView").Rows[0].Cells[0].Value);
                 Assert.Equal("101호", Ui.Get<DataGridView>(settings, "RoomView").Rows[0].Cells[0].Value);
             });
         }
@@ -73,10 +73,10 @@ namespace ValbeNex.Tests
                 InstallSet settings = Open();
                 Ui.Get<TextBox>(settings, "GroupMax").Text = "3";
                 Assert.Equal("3", Ui.Lines("Set0GroupName.dll")[100]);
-                Assert.Equal(4, Ui.Get<DataGridView>(settings, "GoupView").Rows.Count);
+                Assert.Equal(4, Ui.Get<DataGridView>(settings, "GroupView").Rows.Count);
 
                 Ui.Get<DataTable>(settings, "groupTable").Rows[1][0] = "별관";
-                Ui.Call(Ui.Get<DataGridView>(settings, "GoupView"), "OnCellEndEdit", new DataGridViewCellEventArgs(0, 1));
+                Ui.Call(Ui.Get<DataGridView>(settings, "GroupView"), "OnCellEndEdit", new DataGridViewCellEventArgs(0, 1));
                 Assert.Equal("별관", Ui.Lines("Set0GroupName.dll")[1]);
                 var groupList = Ui.Get<ComboBox>(settings, "groupList");
                 Assert.Equal("별관", groupList.Items[1]);
@@ -117,7 +117,7 @@ namespace ValbeNex.Tests
             Ui.Run(() =>
             {
                 InstallSet settings = Open();
-                var grid = Ui.Get<DataGridView>(settings, "GoupView");
+                var grid = Ui.Get<DataGridView>(settings, "GroupView");
                 EnterAndLeaveTheNewRow(grid);
                 Assert.Equal(1, Ui.Get<DataTable>(settings, "groupTable").Rows.Count);
 
