@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ValbeNex.Tests
 {
-    /// <summary>Job 11: the installer settings, opened from the main window's logo.</summary>
+    /// <summary>The installer settings, opened from the main window's logo.</summary>
     public class InstallSetTests
     {
         RoomSystem main;

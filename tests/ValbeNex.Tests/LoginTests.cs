@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ValbeNex.Tests
 {
-    /// <summary>Jobs 1 and 2: logging in through StartForm, and the remembered ID and password.</summary>
+    /// <summary>Logging in through StartForm, and the remembered ID and password.</summary>
     public class LoginTests
     {
         static StartForm Show()

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ValbeNex.Tests
 {
-    /// <summary>Job 4: the group buttons and the Ho/room grid built from the name files.</summary>
+    /// <summary>The group buttons and the Ho/room grid built from the name files.</summary>
     public class MainWindowTests
     {
         static List<string> Texts(RoomSystem main, string list)

@@ -8,8 +8,8 @@ using Xunit;
 namespace ValbeNex.Tests
 {
     /// <summary>
-    /// Jobs 5 to 10: the serial link, the live display and the room, Ho, group and building
-    /// commands, with the test playing the valve controllers on a pty pair.
+    /// The serial link, the live display and the room, Ho, group and building commands, with
+    /// the test playing the valve controllers on a pty pair.
     /// </summary>
     public class SerialTests
     {

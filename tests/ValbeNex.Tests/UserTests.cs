@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ValbeNex.Tests
 {
-    /// <summary>Job 3: UserRegisterForm, opened from StartForm, and the new list used at login.</summary>
+    /// <summary>UserRegisterForm, opened from StartForm, and the new list used at login.</summary>
     public class UserTests
     {
         static StartForm start;
