@@ -43,11 +43,11 @@ namespace ValbeNex
             string pwj = pws.ReadLine();
             if (pwj != null && pwj != "")
             {
-                int sai = 0;
+                int split_num = 0;
 
                 foreach (string name in pwj.Split(','))
                 {
-                    if (sai == 0)
+                    if (split_num == 0)
                     {
                         if (name == "1")
                         {
@@ -57,23 +57,23 @@ namespace ValbeNex
                         {
                             SaveIDchk.Checked = false;
                         }//if(name == "1")
-                    }//if (sai == 0)
+                    }//if (split_num == 0)
                     else
                     {
                         if (SaveIDchk.Checked == true)
                         {
-                            if (sai == 1)
+                            if (split_num == 1)
                             {
                                 Id_Box.Text = name;
                             }
-                            else if (sai == 2)
+                            else if (split_num == 2)
                             {
                                 Pass_Box.Text = name;
-                            }//if (sai == 1)
+                            }//if (split_num == 1)
                         }//if(SaveIDchk.Checked == true)
-                    }//if (sai == 0)
+                    }//if (split_num == 0)
 
-                    sai++;
+                    split_num++;
                 }//foreach (string name in pwj.Split(','))
             }//if(pwj != null && pwj != "")
             pws.Close();
